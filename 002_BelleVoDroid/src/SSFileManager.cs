@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using Android.Content;
+using Android.Preferences;
+
+
+
+namespace BelleVo.Droid
+{
+	public class SSFileManager : ISSFileManager
+	{
+		private static int LimitMailsForDay = 10;
+		public SSFileManager ()
+		{
+		}
+
+		/// <summary>
+		/// Callers pass the shared lock object, so reads and writes of data.json do not overlap.
+		/// </summary>
+		public void WriteFile(string content, Object lck){
+			lock (lck) {
+				var context = Android.App.Application.Context;
+				var documentsPath = context.FilesDir.Path;
+				var filePath = System.IO.Path.Combine (documentsPath, "data.json");
+				File.WriteAllText (filePath, content);
+			}
+
+		}
+
+		public string ReadFile(Object lck){
+			lock (lck) {
+				var context = Android.App.Application.Context;
+				var documentsPath = context.FilesDir.Path;
+				var filePath = System.IO.Path.Combine (documentsPath, "data.json");
+				if (File.Exists(filePath)) {
+					return File.ReadAllText(filePath);
+				} else {
+					// Null means nothing has been saved yet.
+					return null;
+				}
+			}
+
+		}
+
+		/// <summary>
+		/// Counts are stored under the day-of-year number as the key, so the same day a year later
+		/// reuses the old count and old keys are never removed.
+		/// </summary>
+		public static void UpdateCounterMails(Android.Content.Context ctx){
+			var sp = PreferenceManager.GetDefaultSharedPreferences (ctx);
+			var spe = sp.Edit ();
+
+			var date = Java.Util.Calendar.GetInstance (Java.Util.TimeZone.Default);
+			var days = sp.GetInt (date.Get (Java.Util.CalendarField.DayOfYear).ToString (), 0);
+			days++;
+			spe.PutInt (date.Get (Java.Util.CalendarField.DayOfYear) + "" , days);
+
+			spe.Apply ();
+		}
+
+		public static Boolean CanSendEmail(Android.Content.Context ctx){
+
+			var sp = PreferenceManager.GetDefaultSharedPreferences (ctx);
+			var date = Java.Util.Calendar.GetInstance (Java.Util.TimeZone.Default);
+
+			var canSend = false;
+			var days = sp.GetInt (date.Get (Java.Util.CalendarField.DayOfYear) + "", 0);
+			// Sending is allowed while the count after one more mail stays at or under 10, so 9
+			// sent today still allows one more.
+			if (days + 1 <= LimitMailsForDay) {
+				canSend = true;
+			}
+
+
+			return canSend;
+
+		}
+	}
+}
