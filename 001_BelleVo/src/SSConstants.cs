@@ -10,9 +10,10 @@ namespace BelleVo
 		public static readonly string RequestAppointmentLinkNL = "http://www.hearing-store-nl.example/horen/winkelzoeker";
 
 		/// <summary>
-		/// Base for the store list; DownloadShopList may append "/" plus the cached hash.
+		/// Base for the store list; DownloadShopList may append "/" plus the cached hash. The
+		/// setting STORE_LIST_URL points it at another server.
 		/// </summary>
-		public static readonly string UrlStoreList = "http://203.0.113.10:3002/getDataJson";
+		public static readonly string UrlStoreList = System.Environment.GetEnvironmentVariable ("STORE_LIST_URL") ?? "http://203.0.113.10:3002/getDataJson";
 
         public static readonly string GoogleAnalitycsID = "YOUR_GOOGLE_ANALYTICS_ID";
 

@@ -11,7 +11,7 @@ namespace BelleVo
 		/// <summary>
 		/// SelectValue starts equal to the default so an untouched step reports the default level.
 		/// </summary>
-		public SSHearingTestStepViewModel (int index, float defaultValue, SSSounds sound, string description, bool isPlaying) {
+		public SSHearingTestStepViewModel (int index, float defaultValue, SSSounds sound, string description, bool isPlaying = false) {
 			this.index = index;
 			this.defaultValue = defaultValue;
 			selectValue = defaultValue;

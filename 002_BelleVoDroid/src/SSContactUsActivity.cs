@@ -145,7 +145,7 @@ namespace BelleVo.Droid {
 			TextView requestAppointmentLink = this.FindViewById<TextView>(Resource.Id.ss_stores_request_appointment_link);
 			// The link text is chosen by current language; LinkMovementMethod makes links in that
 			// text respond to taps.
-			requestAppointmentLink.Text = SSUtils.CurrentLanguage == Language.DUTCH ? SSConstants.RequestAppointmentLinkNL : SSConstants.RequestAppointmentLinkEN;
+			requestAppointmentLink.Text = SSUtils.CurrentLanguage == Language.Dutch ? SSConstants.RequestAppointmentLinkNL : SSConstants.RequestAppointmentLinkEN;
 			requestAppointmentLink.MovementMethod = new LinkMovementMethod();
 		}
 

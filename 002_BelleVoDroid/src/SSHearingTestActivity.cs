@@ -19,7 +19,7 @@ using System.Threading.Tasks;
 namespace BelleVo.Droid
 {
     /// <summary>
-    /// Runs four steps (speech, noise, music, environment) in a pager driven by the nav bar.
+    /// Runs four steps (speech, restaurant noise, traffic noise, white noise) in a pager driven by the nav bar.
     /// Swiping is blocked, and finishing the last step opens the results screen.
     /// </summary>
     [Activity(Label = "SSHearingTestActivity")]
@@ -102,9 +102,9 @@ namespace BelleVo.Droid
 
             ActionBar.DisplayOptions = ActionBarDisplayOptions.ShowCustom;
             ActionBar.SetCustomView(Resource.Layout.SSActionBar);
-            var title = ActionBar.CustomView.FindViewById<TextView>(Resource.Id.title);
+            var title = ActionBar.CustomView.FindViewById<TextView>(Resource.Id.ss_actionbar_title);
             title.Text = GetString(Resource.String.ssInitHearingTestTitle);
-            var back = ActionBar.CustomView.FindViewById(Resource.Id.back) as ImageView;
+            var back = ActionBar.CustomView.FindViewById(Resource.Id.ss_actionbar_home) as ImageView;
             back.Click += GoHome;
 
             pager = FindViewById<ViewPager>(Resource.Id.pager);
@@ -123,9 +123,9 @@ namespace BelleVo.Droid
             {
                 vms = new List<SSHearingTestStepViewModel> ();
                 vms.Insert (0, new SSHearingTestStepViewModel (0, 0.5f, SSSounds.Speech, GetString (Resource.String.ssHearingTestSpeechDescription), true));
-                vms.Insert (1, new SSHearingTestStepViewModel (1, 0.5f, SSSounds.Noise, GetString (Resource.String.ssHearingTestNoiseDescription)));
-                vms.Insert (2, new SSHearingTestStepViewModel (2, 0.5f, SSSounds.Music, GetString (Resource.String.ssHearingTestMusicDescription)));
-                vms.Insert (3, new SSHearingTestStepViewModel (3, 0.5f, SSSounds.Environment, GetString (Resource.String.ssHearingTestEnvironmentDescription)));
+                vms.Insert (1, new SSHearingTestStepViewModel (1, 0.5f, SSSounds.RestaurantNoise, GetString (Resource.String.ssHearingTestNoiseDescription)));
+                vms.Insert (2, new SSHearingTestStepViewModel (2, 0.5f, SSSounds.TrafficNoise, GetString (Resource.String.ssHearingTestMusicDescription)));
+                vms.Insert (3, new SSHearingTestStepViewModel (3, 0.5f, SSSounds.WhiteNoise, GetString (Resource.String.ssHearingTestEnvironmentDescription)));
             }
 
             global::System.Console.WriteLine(SSConstants.TAG + "Adapter N.Fragments: " + adapter.GetFragments().Count);

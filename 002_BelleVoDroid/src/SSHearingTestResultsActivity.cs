@@ -46,15 +46,15 @@ namespace BelleVo.Droid
 			this.vm = JsonConvert.DeserializeObject<SSHearingTestResulViewModel>(res);
 
 			GAService.GetGASInstance ().Track_App_Page (Application.Context, "Hearing Test - Result");
-			GAService.GetGASInstance ().Track_App_Event (Application.Context, "Hearing Test - Result", "S: " + vm.NoiseSelected + ", N:" + vm.SpeechSelected);
+			GAService.GetGASInstance ().Track_App_Event (Application.Context, "Hearing Test - Result", "S: " + vm.SpeechSelected + ", N:" + vm.NoiseSelected);
             Console.WriteLine(SSConstants.TAG + "SSHearingTestResultsActivity - Deserialize vm Result:" + res);	
 
 			init = true;
 			ActionBar.DisplayOptions = ActionBarDisplayOptions.ShowCustom;
 			ActionBar.SetCustomView (Resource.Layout.SSActionBar);
-			TextView title = ActionBar.CustomView.FindViewById<TextView> (Resource.Id.title);
+			TextView title = ActionBar.CustomView.FindViewById<TextView> (Resource.Id.ss_actionbar_title);
 			title.Text = GetString (Resource.String.hearingAid_title);
-			ImageView home = ActionBar.CustomView.FindViewById<ImageView> (Resource.Id.go_home);
+			ImageView home = ActionBar.CustomView.FindViewById<ImageView> (Resource.Id.ss_actionbar_home);
 			home.Click += GoHome;
 
 			var resultTitle = FindViewById<SSTextView> (Resource.Id.main);
@@ -62,23 +62,23 @@ namespace BelleVo.Droid
 
 			// Each result chooses its own text view, colour and background, and ScrollResults
 			// later uses result, so a result value outside these four leaves result null.
-			if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Issues) {
+			if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Normal) {
 				resultTitle.Text = GetString (Resource.String.tht_results_share_title);
 				result = FindViewById<SSTextView> (Resource.Id.issues);
 				contactUs.Text = GetString (Resource.String.tht_results_email_button);
 				colorResult = this.Resources.GetColor (Resource.Color.greenDark);
 				scrollBackground = this.Resources.GetDrawable (Resource.Mipmap.background_listen);
-			} else  if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Procedure) {
+			} else  if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Slight) {
 				resultTitle.Text = GetString (Resource.String.tht_results_clinic_title);
 				result = FindViewById<SSTextView> (Resource.Id.good);
 				colorResult = this.Resources.GetColor (Resource.Color.ocherDark);
 				scrollBackground = this.Resources.GetDrawable (Resource.Mipmap.background_shutGood);
-			} else  if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Great) {
+			} else  if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Medium) {
 				resultTitle.Text = GetString (Resource.String.tht_results_thank_title);
 				result = FindViewById<SSTextView> (Resource.Id.gReat);
 				colorResult = this.Resources.GetColor (Resource.Color.greenLight);
 				scrollBackground = this.Resources.GetDrawable (Resource.Mipmap.background_great);
-			} else  if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Ignore) {
+			} else  if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Significat) {
 				resultTitle.Text = GetString (Resource.String.tht_results_shut_title);
 				result = FindViewById <SSTextView>(Resource.Id.shut);
 				colorResult = this.Resources.GetColor (Resource.Color.orangeDark);
@@ -92,9 +92,9 @@ namespace BelleVo.Droid
 				OverridePendingTransition (Resource.Animation.slide_in_left, Resource.Animation.slide_out_left);
 			};
 
-			// Only the Issues result turns this button into a share popup; every other result
+			// Only the Normal result turns this button into a share popup; every other result
 			// opens the store list.
-			if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Issues) {
+			if (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Normal) {
 				Console.WriteLine(SSConstants.TAG + "SSHearingTestResultsActivity - Contact Us changed to Shared button.");	
 				contactUs.OnPressed += delegate {
 					Console.WriteLine(SSConstants.TAG + "SSHearingTestResultsActivity - Shared button pressed.");	
@@ -131,7 +131,7 @@ namespace BelleVo.Droid
 		public void AddPopup(){
 			
 			String SharableLink = SSConstants.SharableLinkEN;
-			if (SSUtils.CurrentLanguage == Language.NL) {
+			if (SSUtils.CurrentLanguage == Language.Dutch) {
 				SharableLink = SSConstants.SharableLinkNL;
 			}
 			this.popup = new Dialog(this);
@@ -234,9 +234,9 @@ namespace BelleVo.Droid
 			base.OnWindowFocusChanged(hasFocus);
 			if (hasFocus && init) {
 				init = false;
-				// This relies on the enum order: results after Procedure scroll from the top, the
+				// This relies on the enum order: results after Slight scroll from the top, the
 				// rest from the bottom.
-				if (vm.Result > SSHearingTestResulViewModel.HearingTestResults.Procedure) {
+				if (vm.Result > SSHearingTestResulViewModel.HearingTestResults.Slight) {
 					ScrollResults (FocusSearchDirection.Up);
 				} else {
 					ScrollResults (FocusSearchDirection.Down);				
@@ -245,9 +245,9 @@ namespace BelleVo.Droid
 		}
 
 		private void ScrollResults(FocusSearchDirection start){
-			if ((vm.Result == SSHearingTestResulViewModel.HearingTestResults.Issues) || (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Ignore)) {
+			if ((vm.Result == SSHearingTestResulViewModel.HearingTestResults.Normal) || (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Significat)) {
 				timeAnimation = 1200;
-			} else if ((vm.Result == SSHearingTestResulViewModel.HearingTestResults.Procedure) || (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Great)){
+			} else if ((vm.Result == SSHearingTestResulViewModel.HearingTestResults.Slight) || (vm.Result == SSHearingTestResulViewModel.HearingTestResults.Medium)){
 				timeAnimation = 900;
 			}
 

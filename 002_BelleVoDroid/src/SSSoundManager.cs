@@ -31,7 +31,7 @@ namespace BelleVo.Droid
 				instance.filePositionList = new List<int> ();
 
 				MediaPlayer mpSpeech;
-				if (SSUtils.CurrentLanguage == Language.NL) {
+				if (SSUtils.CurrentLanguage == Language.Dutch) {
 					mpSpeech = InitMP (ctx, "Sounds/Dutch_Running_speech.mp3");
 				} else {
 					mpSpeech = InitMP (ctx, "Sounds/Running_speech.mp3");
@@ -40,22 +40,22 @@ namespace BelleVo.Droid
 				// Speech starts at a random point in the file, for example 0.37 of a 60000 ms
 				// track gives 22200 ms, so repeated tests do not hear the same words first.
 				double shift = (float)(random.Next(0,100)) / 100d;
-				instance.filePositionList.Insert((int)SSSounds.SPEECH, (int)(mpSpeech.Duration * (double)shift));
-				instance.playersList.Insert((int)SSSounds.SPEECH, mpSpeech);
+				instance.filePositionList.Insert((int)SSSounds.Speech, (int)(mpSpeech.Duration * (double)shift));
+				instance.playersList.Insert((int)SSSounds.Speech, mpSpeech);
 
 				var mpRestaurant = InitMP (ctx, "Sounds/Restaurant_noise.mp3");
 				// Noise files start where the freshly prepared player stands, which is the
 				// beginning.
-				instance.filePositionList.Insert((int)SSSounds.RESTAURAN, mpRestaurant.CurrentPosition);
-				instance.playersList.Insert((int)SSSounds.RESTAURAN, mpRestaurant);
+				instance.filePositionList.Insert((int)SSSounds.RestaurantNoise, mpRestaurant.CurrentPosition);
+				instance.playersList.Insert((int)SSSounds.RestaurantNoise, mpRestaurant);
 
 				var mpStation = InitMP (ctx, "Sounds/Traffic_noise.mp3");
-				instance.filePositionList.Insert ((int)SSSounds.STATION, mpStation.CurrentPosition);
-				instance.playersList.Insert ((int)SSSounds.STATION, mpStation);
+				instance.filePositionList.Insert ((int)SSSounds.TrafficNoise, mpStation.CurrentPosition);
+				instance.playersList.Insert ((int)SSSounds.TrafficNoise, mpStation);
 
 				var mpWhite = InitMP (ctx, "Sounds/White_noise.mp3");
-				instance.filePositionList.Insert ((int)SSSounds.WHITE, mpWhite.CurrentPosition);
-				// Add rather than Insert: this relies on WHITE being the next index after the
+				instance.filePositionList.Insert ((int)SSSounds.WhiteNoise, mpWhite.CurrentPosition);
+				// Add rather than Insert: this relies on WhiteNoise being the next index after the
 				// three already inserted, so list order must follow the SSSounds values.
 				instance.playersList.Add (mpWhite);
 			}

@@ -15,7 +15,6 @@ using Android.OS;
 using BelleVo;
 using AlertDialog = Android.App.AlertDialog;
 using Android.App;
-using BelleVo.Models;
 using Newtonsoft.Json;
 
 
@@ -158,7 +157,7 @@ namespace BelleVo.Droid
 						var status = ((SSListStoreViewModel.ReadyEventsArgs)e).Status;
 						// Location search only starts once stores are loaded from file or network,
 						// because distances are computed against that list.
-						if (status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.InitializedFromFile || status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.InitializedFromInternet) {
+						if (status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.ERROR_FAILED_DOWNLOAD_FILE_EXISTS || status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.OK) {
 							h.Post (new Action( () => {
 								Console.WriteLine (SSConstants.TAG + "Stores in vm ready, update the UI");
 								listFragment.OnEndConnectionServer ();
@@ -251,9 +250,9 @@ namespace BelleVo.Droid
 				}
 				if (result.Count > 0) {
 					Address returnedAddress = result[0];
-					// Korean uses 'K' (km) and all other languages 'M' (miles), matching the unit
+					// Dutch uses 'K' (km) and all other languages 'M' (miles), matching the unit
 					// label in SStoresListAdapter.
-					vm.UpdateLocation (returnedAddress.Latitude, returnedAddress.Longitude, SSUtils.CurrentLanguage == Language.Korean ? 'K' : 'M');
+					vm.UpdateLocation (returnedAddress.Latitude, returnedAddress.Longitude, SSUtils.CurrentLanguage == Language.Dutch ? 'K' : 'M');
 					listFragment.NewSearchDone();
 					mapFragment.NewSearchDone();
 				} else {
@@ -309,7 +308,7 @@ namespace BelleVo.Droid
 				// Shows a cached fix at once, before a fresh one arrives. Without it the list
 				// keeps the locating message until the first update.
 				if (locMgr.GetLastKnownLocation (locationProvider) != null) {
-					vm.UpdateLocation (locMgr.GetLastKnownLocation (locationProvider).Latitude, locMgr.GetLastKnownLocation (locationProvider).Longitude, SSUtils.CurrentLanguage == Language.Korean ? 'K' : 'M');
+					vm.UpdateLocation (locMgr.GetLastKnownLocation (locationProvider).Latitude, locMgr.GetLastKnownLocation (locationProvider).Longitude, SSUtils.CurrentLanguage == Language.Dutch ? 'K' : 'M');
 					listFragment.GPSFoundLocation ();
 					mapFragment.GPSFoundLocation ();
 				}
@@ -352,7 +351,7 @@ namespace BelleVo.Droid
 			// registered, so a later fix can still sort the list.
 			if (vm.Stores != null && vm.Stores.Count > 0) {
 				locMgr.RemoveUpdates (this);
-				vm.UpdateLocation (location.Latitude, location.Longitude, SSUtils.CurrentLanguage == Language.Korean ? 'K' : 'M');
+				vm.UpdateLocation (location.Latitude, location.Longitude, SSUtils.CurrentLanguage == Language.Dutch ? 'K' : 'M');
 				Console.WriteLine("Latitude: " + location.Latitude);
 				Console.WriteLine("Longitude: " + location.Longitude);
 			}

@@ -39,11 +39,11 @@ namespace BelleVo.Droid {
 		/// <value>The current language.</value>
 		public static Language CurrentLanguage {
 			get {
-				// Only Dutch maps to dutch; every other locale gives english.
+				// Only Dutch maps to Dutch; every other locale gives English.
 				if (Locale.Default.Language == "nl") {
-					return Language.dutch;
+					return Language.Dutch;
 				} else {
-					return Language.english;
+					return Language.English;
 				}
 			}
 		}

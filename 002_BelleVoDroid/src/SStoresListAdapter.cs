@@ -12,7 +12,6 @@ using Android.Util;
 using Java.Lang;
 using Android.OS;
 using Newtonsoft.Json;
-using BelleVo.Models;
 
 namespace BelleVo.Droid
 {
@@ -23,8 +22,8 @@ namespace BelleVo.Droid
 		private Context context;
 		public SStoresListAdapter( Context context, List<SSStore> items ) {
 			// The closing parenthesis is part of the suffix. For example, a store at 3.2 shows as
-			// "Name (3.2 km)" in Korean and "Name (3.2 mi)" otherwise.
-			string unit = SSUtils.CurrentLanguage == Language.Korean ? " km)" : " mi)";
+			// "Name (3.2 km)" in Dutch and "Name (3.2 mi)" otherwise.
+			string unit = SSUtils.CurrentLanguage == Language.Dutch ? " km)" : " mi)";
 			this.context = context;
 			this.storesName = items.Select(s => s.StoreName + " (" + s.DistanceFromUser + unit).ToList();
 			this.stores = items;

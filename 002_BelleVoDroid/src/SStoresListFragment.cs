@@ -14,7 +14,6 @@ using Android.Locations;
 namespace BelleVo.Droid
 {
 	using Android.Support.V4.App;
-	using BelleVo.Models;
 	using System.Collections.Generic;
 
 	public class SStoresListFragment : Android.Support.V4.App.Fragment {
@@ -46,7 +45,7 @@ namespace BelleVo.Droid
 					 
 					Console.WriteLine(SSConstants.TAG + "Stores in vm ready");
 					var status = ((SSListStoreViewModel.ReadyEventsArgs)e).Status;
-					if (status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.InitializedFromFile || status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.InitializedFromInternet) {
+					if (status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.ERROR_FAILED_DOWNLOAD_FILE_EXISTS || status == SSListStoreViewModel.ReadyEventsArgs.StatusStoresRequest.OK) {
 						h.Post (new Action( () => {
 							// IsAdded is checked again inside the post, because the fragment may
 							// have detached before the main thread ran it.

@@ -1,0 +1,14 @@
+// The device program of the Android stand-in: launches the app's MainLauncher activity, then runs
+// one typed command a line from standard input (see shared/STAND-IN.md) and prints what it did.
+using System;
+using StandIn;
+
+var device = Device.Start (typeof (BelleVo.Droid.Resource).Assembly);
+Console.WriteLine ("device started");
+string line;
+while ((line = Console.ReadLine ()) != null) {
+	Console.WriteLine ("> " + line);
+	Console.WriteLine (device.Run (line));
+	if (line.Trim () == "quit")
+		break;
+}
