@@ -24,11 +24,12 @@ namespace BelleVo.Tests
 			return device;
 		}
 
-		public static string Until (Device device, string text, bool shown = true)
+		/// <summary>Repeats a device command (screen by default) until its output holds the text, or no longer does.</summary>
+		public static string Until (Device device, string text, bool shown = true, string command = "screen")
 		{
 			var clock = Stopwatch.StartNew ();
 			string screen;
-			while ((screen = device.Screen ()).Contains (text) != shown && clock.ElapsedMilliseconds < 6000)
+			while ((screen = device.Run (command)).Contains (text) != shown && clock.ElapsedMilliseconds < 6000)
 				Thread.Sleep (50);
 			Assert.Empty (device.Crashes);
 			Assert.True (screen.Contains (text) == shown, (shown ? "missing " : "still shown ") + text + " in\n" + screen);
