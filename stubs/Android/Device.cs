@@ -273,7 +273,7 @@ namespace StandIn
 			var s = name + " " + v.GetType ().Name;
 			var text = v as TextView;
 			if (text != null) {
-				s += " \"" + text.Text.Replace ("\n", "\\n") + "\"";
+				s += " \"" + text.Text.Replace ("\r", "\\r").Replace ("\n", "\\n") + "\"";
 				var spannable = text.TextFormatted as Android.Text.SpannableString;
 				if (spannable != null)
 					foreach (var span in spannable.Spans)

@@ -73,6 +73,7 @@ namespace BelleVo.Tests
 		public void AddressSearchResortsInKilometres ()
 		{
 			var device = Stores ("nl-NL");
+			Phone.Until (device, "Finding your location...");
 			device.Type ("addressEditText", "Utrecht");
 			device.Key ("addressEditText");
 			Phone.Until (device, "index TextView \"1\"\n  name TextView \"Belle Vo Utrecht (0 km)\"");
