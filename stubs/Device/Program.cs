@@ -3,6 +3,9 @@
 using System;
 using StandIn;
 
+// The store list comes from this machine: the store-list server replacement's port unless set.
+if (Environment.GetEnvironmentVariable ("STORE_LIST_URL") == null)
+	Environment.SetEnvironmentVariable ("STORE_LIST_URL", "http://127.0.0.1:5080/getDataJson");
 var device = Device.Start (typeof (BelleVo.Droid.Resource).Assembly);
 Console.WriteLine ("device started");
 string line;

@@ -1,6 +1,7 @@
 using System.Linq;
 using BelleVo.Droid;
 using Android.Content;
+using Android.Media;
 using Newtonsoft.Json;
 using StandIn;
 using Xunit;
@@ -21,6 +22,12 @@ namespace BelleVo.Tests
 			device.Tap ("TestInstructionButtonStartTestInstruction");
 			Phone.Until (device, "activity: SSHearingTestActivity");
 			return device;
+		}
+
+		static int Volume ()
+		{
+			var audio = (AudioManager)Android.App.Application.Context.GetSystemService (Context.AudioService);
+			return audio.GetStreamVolume (Stream.Music);
 		}
 
 		static string Sound (Device device, string file) { return device.Run ("sounds").Split ('\n').First (l => l.Contains (file)); }
@@ -57,7 +64,7 @@ namespace BelleVo.Tests
 			var screen = Phone.Until (device, "ss_actionbar_title SSTextView \"Hearing test\"");
 			Assert.Contains ("step4 SSTextView \"White noise\"", screen);
 			Assert.Contains ("sshearingtest_slider SSSeekBar progress=50", screen);
-			Assert.Equal ("volume 15", device.SetVolumeCommand (15));
+			Assert.Equal (15, Volume ());
 			Assert.Contains ("volume=0.5 ", Sound (device, "Running_speech"));
 			Assert.EndsWith ("playing", Sound (device, "Running_speech"));
 
@@ -99,7 +106,7 @@ namespace BelleVo.Tests
 			Phone.Until (device, "dialog: \"Volume changed\"");
 			device.Button ("positive");
 			Phone.Until (device, "dialog:", false);
-			Assert.Equal ("volume 15", device.SetVolumeCommand (15));
+			Assert.Equal (15, Volume ());
 			device.SetVolumeCommand (3);
 			Phone.Until (device, "dialog: \"Volume changed\"");
 			device.Button ("neutral");
