@@ -53,9 +53,9 @@ namespace BelleVo.Tests
 		{
 			var device = Stores ();
 			device.Fix (53.48, -2.24);
-			var screen = Phone.Until (device, "index TextView \"10\"");
+			var screen = Phone.Until (device, "index TextView \"1\"\n  name TextView \"Belle Vo Manchester (0.12 mi)\"");
+			Assert.Contains ("index TextView \"10\"", screen);
 			Assert.DoesNotContain ("index TextView \"11\"", screen);
-			Assert.Contains ("index TextView \"1\"\n  name TextView \"Belle Vo Manchester (0.12 mi)\"", screen);
 			Assert.Contains ("index TextView \"2\"\n  name TextView \"Belle Vo Leeds (35.95 mi)\"", screen);
 
 			device.GpsCommand (false);
