@@ -18,12 +18,6 @@ namespace BelleVo.Droid {
 		
 		public class Animation {
 			
-			// aapt resource value: 0x7f04000a
-			public const int AnimationClearBackground = 2130968586;
-			
-			// aapt resource value: 0x7f04000b
-			public const int AnimationFillBackground = 2130968587;
-			
 			// aapt resource value: 0x7f040000
 			public const int button_nopressed = 2130968576;
 			
@@ -35,12 +29,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f040003
 			public const int learnmore_arrow_rotate_open = 2130968579;
-			
-			// aapt resource value: 0x7f04000c
-			public const int move_down_out = 2130968588;
-			
-			// aapt resource value: 0x7f04000d
-			public const int move_up_in = 2130968589;
 			
 			// aapt resource value: 0x7f040004
 			public const int push_left_in = 2130968580;
@@ -54,17 +42,29 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f040007
 			public const int push_right_out = 2130968583;
 			
-			// aapt resource value: 0x7f04000e
-			public const int rotate_down = 2130968590;
-			
-			// aapt resource value: 0x7f04000f
-			public const int rotate_front = 2130968591;
-			
 			// aapt resource value: 0x7f040008
 			public const int scale_down = 2130968584;
 			
 			// aapt resource value: 0x7f040009
 			public const int scale_up = 2130968585;
+			
+			// aapt resource value: 0x7f04000a
+			public const int AnimationClearBackground = 2130968586;
+			
+			// aapt resource value: 0x7f04000b
+			public const int AnimationFillBackground = 2130968587;
+			
+			// aapt resource value: 0x7f04000c
+			public const int move_down_out = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int move_up_in = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int rotate_down = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int rotate_front = 2130968591;
 			
 			// aapt resource value: 0x7f040010
 			public const int slide_in_left = 2130968592;
@@ -115,9 +115,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f010014
 			public const int fontResizable = 2130771988;
 			
-			// aapt resource value: 0x7f010018
-			public const int fonttype = 2130771992;
-			
 			// aapt resource value: 0x7f010017
 			public const int header = 2130771991;
 			
@@ -132,9 +129,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f010000
 			public const int mapType = 2130771968;
-			
-			// aapt resource value: 0x7f010019
-			public const int scalesize = 2130771993;
 			
 			// aapt resource value: 0x7f010007
 			public const int uiCompass = 2130771975;
@@ -163,6 +157,12 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f01000e
 			public const int zOrderOnTop = 2130771982;
 			
+			// aapt resource value: 0x7f010018
+			public const int fonttype = 2130771992;
+			
+			// aapt resource value: 0x7f010019
+			public const int scalesize = 2130771993;
+			
 			static Attribute() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -172,12 +172,6 @@ namespace BelleVo.Droid {
 		}
 		
 		public class Color {
-			
-			// aapt resource value: 0x7f07001c
-			public const int color_accent = 2131165212;
-			
-			// aapt resource value: 0x7f07001d
-			public const int color_primary = 2131165213;
 			
 			// aapt resource value: 0x7f070019
 			public const int color_text_tabs = 2131165209;
@@ -217,18 +211,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f07001b
 			public const int common_signin_btn_text_light = 2131165211;
-			
-			// aapt resource value: 0x7f07001e
-			public const int greenDark = 2131165214;
-			
-			// aapt resource value: 0x7f07001f
-			public const int greenLight = 2131165215;
-			
-			// aapt resource value: 0x7f070020
-			public const int ocherDark = 2131165216;
-			
-			// aapt resource value: 0x7f070021
-			public const int orangeDark = 2131165217;
 			
 			// aapt resource value: 0x7f070017
 			public const int result_medium = 2131165207;
@@ -274,6 +256,24 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f07000a
 			public const int ss_white = 2131165194;
+			
+			// aapt resource value: 0x7f07001c
+			public const int color_accent = 2131165212;
+			
+			// aapt resource value: 0x7f07001d
+			public const int color_primary = 2131165213;
+			
+			// aapt resource value: 0x7f07001e
+			public const int greenDark = 2131165214;
+			
+			// aapt resource value: 0x7f07001f
+			public const int greenLight = 2131165215;
+			
+			// aapt resource value: 0x7f070020
+			public const int ocherDark = 2131165216;
+			
+			// aapt resource value: 0x7f070021
+			public const int orangeDark = 2131165217;
 			
 			// aapt resource value: 0x7f070022
 			public const int white = 2131165218;
@@ -351,6 +351,21 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f09001e
 			public const int RowMargin = 2131296286;
 			
+			// aapt resource value: 0x7f090001
+			public const int SSButtonPrimaryBigHeight = 2131296257;
+			
+			// aapt resource value: 0x7f090000
+			public const int SSButtonPrimaryBigWidth = 2131296256;
+			
+			// aapt resource value: 0x7f090003
+			public const int SSButtonPrimaryMediumHeight = 2131296259;
+			
+			// aapt resource value: 0x7f090002
+			public const int SSButtonPrimaryMediumWidth = 2131296258;
+			
+			// aapt resource value: 0x7f090023
+			public const int SSTextSize = 2131296291;
+			
 			// aapt resource value: 0x7f090009
 			public const int SectionStorePinHeight = 2131296265;
 			
@@ -378,30 +393,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f090011
 			public const int SliderPuckSize = 2131296273;
 			
-			// aapt resource value: 0x7f090027
-			public const int ss_learn_more_content_padding_vertical = 2131296295;
-			
-			// aapt resource value: 0x7f090001
-			public const int SSButtonPrimaryBigHeight = 2131296257;
-			
-			// aapt resource value: 0x7f090000
-			public const int SSButtonPrimaryBigWidth = 2131296256;
-			
-			// aapt resource value: 0x7f090003
-			public const int SSButtonPrimaryMediumHeight = 2131296259;
-			
-			// aapt resource value: 0x7f090002
-			public const int SSButtonPrimaryMediumWidth = 2131296258;
-			
-			// aapt resource value: 0x7f090028
-			public const int ssNoScaleFontSize = 2131296296;
-			
-			// aapt resource value: 0x7f090023
-			public const int SSTextSize = 2131296291;
-			
-			// aapt resource value: 0x7f090029
-			public const int storelist_footer_height = 2131296297;
-			
 			// aapt resource value: 0x7f09000b
 			public const int TabsHeight = 2131296267;
 			
@@ -413,6 +404,15 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f090014
 			public const int TutorialDescriptionWidth = 2131296276;
+			
+			// aapt resource value: 0x7f090027
+			public const int ss_learn_more_content_padding_vertical = 2131296295;
+			
+			// aapt resource value: 0x7f090028
+			public const int ssNoScaleFontSize = 2131296296;
+			
+			// aapt resource value: 0x7f090029
+			public const int storelist_footer_height = 2131296297;
 			
 			static Dimension() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -564,18 +564,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f02002e
 			public const int ic_plusone_tall_off_client = 2130837550;
-			
-			// aapt resource value: 0x7f020066
-			public const int ic_storemarker = 2130837606;
-			
-			// aapt resource value: 0x7f020067
-			public const int ic_storemarker_big = 2130837607;
-			
-			// aapt resource value: 0x7f020068
-			public const int ic_tab_btn = 2130837608;
-			
-			// aapt resource value: 0x7f020069
-			public const int ic_tab_selected_btn = 2130837609;
 			
 			// aapt resource value: 0x7f02002f
 			public const int icon_home = 2130837551;
@@ -742,6 +730,18 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f020065
 			public const int tutimg_warning = 2130837605;
 			
+			// aapt resource value: 0x7f020066
+			public const int ic_storemarker = 2130837606;
+			
+			// aapt resource value: 0x7f020067
+			public const int ic_storemarker_big = 2130837607;
+			
+			// aapt resource value: 0x7f020068
+			public const int ic_tab_btn = 2130837608;
+			
+			// aapt resource value: 0x7f020069
+			public const int ic_tab_selected_btn = 2130837609;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -752,20 +752,14 @@ namespace BelleVo.Droid {
 		
 		public class Id {
 			
+			// aapt resource value: 0x7f0c0007
+			public const int Regular = 2131492871;
+			
+			// aapt resource value: 0x7f0c0008
+			public const int Semibold = 2131492872;
+			
 			// aapt resource value: 0x7f0c000a
 			public const int actionBar = 2131492874;
-			
-			// aapt resource value: 0x7f0c0075
-			public const int ActionBarHomeButton = 2131492981;
-			
-			// aapt resource value: 0x7f0c0076
-			public const int ActionBarLogo = 2131492982;
-			
-			// aapt resource value: 0x7f0c0077
-			public const int ActionBarTitle = 2131492983;
-			
-			// aapt resource value: 0x7f0c0078
-			public const int addressEditText = 2131492984;
 			
 			// aapt resource value: 0x7f0c0005
 			public const int adjust_height = 2131492869;
@@ -781,9 +775,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f0c0072
 			public const int arrow_right = 2131492978;
-			
-			// aapt resource value: 0x7f0c0079
-			public const int BookTestMarkerPopupTitle = 2131492985;
 			
 			// aapt resource value: 0x7f0c0046
 			public const int bullet1 = 2131492934;
@@ -839,14 +830,17 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0057
 			public const int button4 = 2131492951;
 			
-			// aapt resource value: 0x7f0c0016
-			public const int button_call = 2131492886;
-			
 			// aapt resource value: 0x7f0c0012
 			public const int buttonToLearnMore = 2131492882;
 			
 			// aapt resource value: 0x7f0c0011
 			public const int buttonToShopList = 2131492881;
+			
+			// aapt resource value: 0x7f0c0016
+			public const int button_call = 2131492886;
+			
+			// aapt resource value: 0x7f0c000f
+			public const int cancelDatetimePicker = 2131492879;
 			
 			// aapt resource value: 0x7f0c0064
 			public const int cancel_button = 2131492964;
@@ -854,44 +848,14 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0063
 			public const int cancel_button_wrapper = 2131492963;
 			
-			// aapt resource value: 0x7f0c007a
-			public const int cancel_share = 2131492986;
-			
-			// aapt resource value: 0x7f0c000f
-			public const int cancelDatetimePicker = 2131492879;
-			
-			// aapt resource value: 0x7f0c007b
-			public const int check_icon1 = 2131492987;
-			
-			// aapt resource value: 0x7f0c007c
-			public const int check_icon2 = 2131492988;
-			
-			// aapt resource value: 0x7f0c007d
-			public const int check_icon3 = 2131492989;
-			
-			// aapt resource value: 0x7f0c007e
-			public const int check_icon4 = 2131492990;
-			
-			// aapt resource value: 0x7f0c007f
-			public const int content = 2131492991;
+			// aapt resource value: 0x7f0c005e
+			public const int contentPopup = 2131492958;
 			
 			// aapt resource value: 0x7f0c0044
 			public const int content_learnMore = 2131492932;
 			
-			// aapt resource value: 0x7f0c0080
-			public const int content_text = 2131492992;
-			
-			// aapt resource value: 0x7f0c005e
-			public const int contentPopup = 2131492958;
-			
 			// aapt resource value: 0x7f0c0045
 			public const int contenttext_learnMore = 2131492933;
-			
-			// aapt resource value: 0x7f0c0081
-			public const int cs_tb_home = 2131492993;
-			
-			// aapt resource value: 0x7f0c0082
-			public const int cs_tb_title = 2131492994;
 			
 			// aapt resource value: 0x7f0c000d
 			public const int datePicker = 2131492877;
@@ -902,35 +866,14 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c006d
 			public const int descriptionTutorial = 2131492973;
 			
-			// aapt resource value: 0x7f0c0083
-			public const int dismissAdrressEditText = 2131492995;
-			
 			// aapt resource value: 0x7f0c0070
 			public const int dots = 2131492976;
-			
-			// aapt resource value: 0x7f0c0084
-			public const int email_share = 2131492996;
-			
-			// aapt resource value: 0x7f0c0085
-			public const int facebook_share = 2131492997;
 			
 			// aapt resource value: 0x7f0c000b
 			public const int goHome = 2131492875;
 			
-			// aapt resource value: 0x7f0c0086
-			public const int good = 2131492998;
-			
 			// aapt resource value: 0x7f0c0062
 			public const int gps_button = 2131492962;
-			
-			// aapt resource value: 0x7f0c0087
-			public const int gpsAddressIcon = 2131492999;
-			
-			// aapt resource value: 0x7f0c0088
-			public const int gReat = 2131493000;
-			
-			// aapt resource value: 0x7f0c0089
-			public const int header = 2131493001;
 			
 			// aapt resource value: 0x7f0c0042
 			public const int header_arrow = 2131492930;
@@ -938,20 +881,14 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0041
 			public const int header_learnMore = 2131492929;
 			
-			// aapt resource value: 0x7f0c008a
-			public const int headerArrow = 2131493002;
-			
-			// aapt resource value: 0x7f0c008b
-			public const int headerText = 2131493003;
-			
 			// aapt resource value: 0x7f0c0043
 			public const int headertext_learnMore = 2131492931;
 			
-			// aapt resource value: 0x7f0c001b
-			public const int hearing_test_next_button = 2131492891;
-			
 			// aapt resource value: 0x7f0c001e
 			public const int hearingTestNavBar = 2131492894;
+			
+			// aapt resource value: 0x7f0c001b
+			public const int hearing_test_next_button = 2131492891;
 			
 			// aapt resource value: 0x7f0c0000
 			public const int hybrid = 2131492864;
@@ -962,20 +899,11 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c006f
 			public const int img1 = 2131492975;
 			
-			// aapt resource value: 0x7f0c008c
-			public const int index = 2131493004;
-			
 			// aapt resource value: 0x7f0c0073
 			public const int instructions = 2131492979;
 			
 			// aapt resource value: 0x7f0c0031
 			public const int intro = 2131492913;
-			
-			// aapt resource value: 0x7f0c008d
-			public const int issues = 2131493005;
-			
-			// aapt resource value: 0x7f0c008e
-			public const int learnMore = 2131493006;
 			
 			// aapt resource value: 0x7f0c000c
 			public const int linearLayout1 = 2131492876;
@@ -998,21 +926,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0009
 			public const int logo_menu = 2131492873;
 			
-			// aapt resource value: 0x7f0c008f
-			public const int main = 2131493007;
-			
-			// aapt resource value: 0x7f0c0090
-			public const int MainButtonBookYourHearingtest = 2131493008;
-			
-			// aapt resource value: 0x7f0c0091
-			public const int MainButtonFindAStore = 2131493009;
-			
-			// aapt resource value: 0x7f0c0092
-			public const int MainButtonLearnMore = 2131493010;
-			
-			// aapt resource value: 0x7f0c0093
-			public const int MainTextTermsAndCOnditions = 2131493011;
-			
 			// aapt resource value: 0x7f0c005d
 			public const int map = 2131492957;
 			
@@ -1028,14 +941,8 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0037
 			public const int medium = 2131492919;
 			
-			// aapt resource value: 0x7f0c0094
-			public const int message = 2131493012;
-			
 			// aapt resource value: 0x7f0c0010
 			public const int myButton = 2131492880;
-			
-			// aapt resource value: 0x7f0c0095
-			public const int name = 2131493013;
 			
 			// aapt resource value: 0x7f0c0020
 			public const int navBar = 2131492896;
@@ -1100,9 +1007,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0069
 			public const int pager = 2131492969;
 			
-			// aapt resource value: 0x7f0c0007
-			public const int Regular = 2131492871;
-			
 			// aapt resource value: 0x7f0c003d
 			public const int resultContactUs = 2131492925;
 			
@@ -1121,12 +1025,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0040
 			public const int scrollContent = 2131492928;
 			
-			// aapt resource value: 0x7f0c0096
-			public const int scrollView = 2131493014;
-			
-			// aapt resource value: 0x7f0c0097
-			public const int scrollView_content = 2131493015;
-			
 			// aapt resource value: 0x7f0c0034
 			public const int scrollViewContent = 2131492916;
 			
@@ -1142,14 +1040,8 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c0019
 			public const int seekBar = 2131492889;
 			
-			// aapt resource value: 0x7f0c0008
-			public const int Semibold = 2131492872;
-			
 			// aapt resource value: 0x7f0c0060
 			public const int separator = 2131492960;
-			
-			// aapt resource value: 0x7f0c0098
-			public const int shut = 2131493016;
 			
 			// aapt resource value: 0x7f0c0038
 			public const int significant = 2131492920;
@@ -1165,6 +1057,159 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f0c0035
 			public const int spaceTop = 2131492917;
+			
+			// aapt resource value: 0x7f0c006e
+			public const int start_check = 2131492974;
+			
+			// aapt resource value: 0x7f0c001f
+			public const int steps = 2131492895;
+			
+			// aapt resource value: 0x7f0c0015
+			public const int store_address = 2131492885;
+			
+			// aapt resource value: 0x7f0c005c
+			public const int store_index = 2131492956;
+			
+			// aapt resource value: 0x7f0c0014
+			public const int store_name = 2131492884;
+			
+			// aapt resource value: 0x7f0c0067
+			public const int tab1 = 2131492967;
+			
+			// aapt resource value: 0x7f0c0068
+			public const int tab2 = 2131492968;
+			
+			// aapt resource value: 0x7f0c0066
+			public const int tabs = 2131492966;
+			
+			// aapt resource value: 0x7f0c0013
+			public const int terms_and_conditions = 2131492883;
+			
+			// aapt resource value: 0x7f0c006b
+			public const int terms_content = 2131492971;
+			
+			// aapt resource value: 0x7f0c0004
+			public const int terrain = 2131492868;
+			
+			// aapt resource value: 0x7f0c006a
+			public const int textView = 2131492970;
+			
+			// aapt resource value: 0x7f0c0074
+			public const int timePicker = 2131492980;
+			
+			// aapt resource value: 0x7f0c001d
+			public const int wrapperDescription = 2131492893;
+			
+			// aapt resource value: 0x7f0c001c
+			public const int wrapperSlider = 2131492892;
+			
+			// aapt resource value: 0x7f0c0075
+			public const int ActionBarHomeButton = 2131492981;
+			
+			// aapt resource value: 0x7f0c0076
+			public const int ActionBarLogo = 2131492982;
+			
+			// aapt resource value: 0x7f0c0077
+			public const int ActionBarTitle = 2131492983;
+			
+			// aapt resource value: 0x7f0c0078
+			public const int addressEditText = 2131492984;
+			
+			// aapt resource value: 0x7f0c0079
+			public const int BookTestMarkerPopupTitle = 2131492985;
+			
+			// aapt resource value: 0x7f0c007a
+			public const int cancel_share = 2131492986;
+			
+			// aapt resource value: 0x7f0c007b
+			public const int check_icon1 = 2131492987;
+			
+			// aapt resource value: 0x7f0c007c
+			public const int check_icon2 = 2131492988;
+			
+			// aapt resource value: 0x7f0c007d
+			public const int check_icon3 = 2131492989;
+			
+			// aapt resource value: 0x7f0c007e
+			public const int check_icon4 = 2131492990;
+			
+			// aapt resource value: 0x7f0c007f
+			public const int content = 2131492991;
+			
+			// aapt resource value: 0x7f0c0080
+			public const int content_text = 2131492992;
+			
+			// aapt resource value: 0x7f0c0081
+			public const int cs_tb_home = 2131492993;
+			
+			// aapt resource value: 0x7f0c0082
+			public const int cs_tb_title = 2131492994;
+			
+			// aapt resource value: 0x7f0c0083
+			public const int dismissAdrressEditText = 2131492995;
+			
+			// aapt resource value: 0x7f0c0084
+			public const int email_share = 2131492996;
+			
+			// aapt resource value: 0x7f0c0085
+			public const int facebook_share = 2131492997;
+			
+			// aapt resource value: 0x7f0c0086
+			public const int good = 2131492998;
+			
+			// aapt resource value: 0x7f0c0087
+			public const int gpsAddressIcon = 2131492999;
+			
+			// aapt resource value: 0x7f0c0088
+			public const int gReat = 2131493000;
+			
+			// aapt resource value: 0x7f0c0089
+			public const int header = 2131493001;
+			
+			// aapt resource value: 0x7f0c008a
+			public const int headerArrow = 2131493002;
+			
+			// aapt resource value: 0x7f0c008b
+			public const int headerText = 2131493003;
+			
+			// aapt resource value: 0x7f0c008c
+			public const int index = 2131493004;
+			
+			// aapt resource value: 0x7f0c008d
+			public const int issues = 2131493005;
+			
+			// aapt resource value: 0x7f0c008e
+			public const int learnMore = 2131493006;
+			
+			// aapt resource value: 0x7f0c008f
+			public const int main = 2131493007;
+			
+			// aapt resource value: 0x7f0c0090
+			public const int MainButtonBookYourHearingtest = 2131493008;
+			
+			// aapt resource value: 0x7f0c0091
+			public const int MainButtonFindAStore = 2131493009;
+			
+			// aapt resource value: 0x7f0c0092
+			public const int MainButtonLearnMore = 2131493010;
+			
+			// aapt resource value: 0x7f0c0093
+			public const int MainTextTermsAndCOnditions = 2131493011;
+			
+			// aapt resource value: 0x7f0c0094
+			public const int message = 2131493012;
+			
+			// aapt resource value: 0x7f0c0095
+			public const int name = 2131493013;
+			
+			// aapt resource value: 0x7f0c0096
+			public const int scrollView = 2131493014;
+			
+			// aapt resource value: 0x7f0c0097
+			public const int scrollView_content = 2131493015;
+			
+			// aapt resource value: 0x7f0c0098
+			public const int shut = 2131493016;
 			
 			// aapt resource value: 0x7f0c0099
 			public const int ss_actionbar_home = 2131493017;
@@ -1208,9 +1253,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c00a6
 			public const int ssnavbar = 2131493030;
 			
-			// aapt resource value: 0x7f0c006e
-			public const int start_check = 2131492974;
-			
 			// aapt resource value: 0x7f0c00a7
 			public const int step1 = 2131493031;
 			
@@ -1235,44 +1277,14 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c00ae
 			public const int step4_box = 2131493038;
 			
-			// aapt resource value: 0x7f0c001f
-			public const int steps = 2131492895;
-			
-			// aapt resource value: 0x7f0c0015
-			public const int store_address = 2131492885;
-			
-			// aapt resource value: 0x7f0c005c
-			public const int store_index = 2131492956;
-			
-			// aapt resource value: 0x7f0c0014
-			public const int store_name = 2131492884;
-			
 			// aapt resource value: 0x7f0c00af
 			public const int storelist = 2131493039;
 			
 			// aapt resource value: 0x7f0c00b0
 			public const int storeProgressBar = 2131493040;
 			
-			// aapt resource value: 0x7f0c0067
-			public const int tab1 = 2131492967;
-			
-			// aapt resource value: 0x7f0c0068
-			public const int tab2 = 2131492968;
-			
-			// aapt resource value: 0x7f0c0066
-			public const int tabs = 2131492966;
-			
-			// aapt resource value: 0x7f0c0013
-			public const int terms_and_conditions = 2131492883;
-			
-			// aapt resource value: 0x7f0c006b
-			public const int terms_content = 2131492971;
-			
 			// aapt resource value: 0x7f0c00b1
 			public const int TermsAndConditionsTextViewModalClinic = 2131493041;
-			
-			// aapt resource value: 0x7f0c0004
-			public const int terrain = 2131492868;
 			
 			// aapt resource value: 0x7f0c00b2
 			public const int TestInstructionButtonStartTestInstruction = 2131493042;
@@ -1286,20 +1298,8 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f0c00b5
 			public const int TestInstructionPager = 2131493045;
 			
-			// aapt resource value: 0x7f0c006a
-			public const int textView = 2131492970;
-			
-			// aapt resource value: 0x7f0c0074
-			public const int timePicker = 2131492980;
-			
 			// aapt resource value: 0x7f0c00b6
 			public const int twitter_share = 2131493046;
-			
-			// aapt resource value: 0x7f0c001d
-			public const int wrapperDescription = 2131492893;
-			
-			// aapt resource value: 0x7f0c001c
-			public const int wrapperSlider = 2131492892;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1327,53 +1327,23 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f030000
 			public const int abs_layout = 2130903040;
 			
-			// aapt resource value: 0x7f03001c
-			public const int ActionBar = 2130903068;
-			
-			// aapt resource value: 0x7f03001d
-			public const int BookTestMarkerPopup = 2130903069;
-			
 			// aapt resource value: 0x7f030001
 			public const int DatePicker = 2130903041;
 			
 			// aapt resource value: 0x7f030002
 			public const int Main = 2130903042;
 			
-			// aapt resource value: 0x7f03001e
-			public const int MainLayout = 2130903070;
-			
 			// aapt resource value: 0x7f030003
 			public const int SplashScreen = 2130903043;
-			
-			// aapt resource value: 0x7f03001f
-			public const int SplashScreenLayout = 2130903071;
-			
-			// aapt resource value: 0x7f030020
-			public const int SSActionBar = 2130903072;
 			
 			// aapt resource value: 0x7f030004
 			public const int SSContactUs = 2130903044;
 			
-			// aapt resource value: 0x7f030021
-			public const int SSContactUsActivity = 2130903073;
-			
-			// aapt resource value: 0x7f030022
-			public const int SSContactUsPopupLayout = 2130903074;
-			
 			// aapt resource value: 0x7f030005
 			public const int SSHearingTest = 2130903045;
 			
-			// aapt resource value: 0x7f030023
-			public const int SSHearingTestActivity = 2130903075;
-			
-			// aapt resource value: 0x7f030024
-			public const int SSHearingTestInfo = 2130903076;
-			
 			// aapt resource value: 0x7f030006
 			public const int SSHearingTestLayout = 2130903046;
-			
-			// aapt resource value: 0x7f030025
-			public const int SSHearingTestNavBar = 2130903077;
 			
 			// aapt resource value: 0x7f030007
 			public const int SSHearingTestNavBarLayout = 2130903047;
@@ -1381,17 +1351,8 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f030008
 			public const int SSHearingTestResults = 2130903048;
 			
-			// aapt resource value: 0x7f030026
-			public const int SSHearingTestResultsActivity = 2130903078;
-			
 			// aapt resource value: 0x7f030009
 			public const int SSLearnMore = 2130903049;
-			
-			// aapt resource value: 0x7f030027
-			public const int SSLearnMoreActivity = 2130903079;
-			
-			// aapt resource value: 0x7f030028
-			public const int SSLearnMoreActivitySigns = 2130903080;
 			
 			// aapt resource value: 0x7f03000a
 			public const int SSLearnMoreRow = 2130903050;
@@ -1401,9 +1362,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f03000c
 			public const int SSPopupFourButtons = 2130903052;
-			
-			// aapt resource value: 0x7f030029
-			public const int SSSharePopup = 2130903081;
 			
 			// aapt resource value: 0x7f03000d
 			public const int SSShopList = 2130903053;
@@ -1447,6 +1405,51 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f03001a
 			public const int SSTimePickerDialog = 2130903066;
 			
+			// aapt resource value: 0x7f03001b
+			public const int TimePicker = 2130903067;
+			
+			// aapt resource value: 0x7f03001c
+			public const int ActionBar = 2130903068;
+			
+			// aapt resource value: 0x7f03001d
+			public const int BookTestMarkerPopup = 2130903069;
+			
+			// aapt resource value: 0x7f03001e
+			public const int MainLayout = 2130903070;
+			
+			// aapt resource value: 0x7f03001f
+			public const int SplashScreenLayout = 2130903071;
+			
+			// aapt resource value: 0x7f030020
+			public const int SSActionBar = 2130903072;
+			
+			// aapt resource value: 0x7f030021
+			public const int SSContactUsActivity = 2130903073;
+			
+			// aapt resource value: 0x7f030022
+			public const int SSContactUsPopupLayout = 2130903074;
+			
+			// aapt resource value: 0x7f030023
+			public const int SSHearingTestActivity = 2130903075;
+			
+			// aapt resource value: 0x7f030024
+			public const int SSHearingTestInfo = 2130903076;
+			
+			// aapt resource value: 0x7f030025
+			public const int SSHearingTestNavBar = 2130903077;
+			
+			// aapt resource value: 0x7f030026
+			public const int SSHearingTestResultsActivity = 2130903078;
+			
+			// aapt resource value: 0x7f030027
+			public const int SSLearnMoreActivity = 2130903079;
+			
+			// aapt resource value: 0x7f030028
+			public const int SSLearnMoreActivitySigns = 2130903080;
+			
+			// aapt resource value: 0x7f030029
+			public const int SSSharePopup = 2130903081;
+			
 			// aapt resource value: 0x7f03002a
 			public const int storelist_row_layout = 2130903082;
 			
@@ -1473,9 +1476,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f030032
 			public const int TestInstructions = 2130903090;
-			
-			// aapt resource value: 0x7f03001b
-			public const int TimePicker = 2130903067;
 			
 			// aapt resource value: 0x7f030033
 			public const int ToolBarTitle = 2130903091;
@@ -1540,18 +1540,6 @@ namespace BelleVo.Droid {
 		}
 		
 		public class String {
-			
-			// aapt resource value: 0x7f0600a3
-			public const int ActionBarTitleTextOfLegal = 2131099811;
-			
-			// aapt resource value: 0x7f0600a4
-			public const int ActionBarTitleTextOfTestInstructions = 2131099812;
-			
-			// aapt resource value: 0x7f0600a5
-			public const int alert_error_title = 2131099813;
-			
-			// aapt resource value: 0x7f0600a6
-			public const int alert_success_title = 2131099814;
 			
 			// aapt resource value: 0x7f060023
 			public const int app_name = 2131099683;
@@ -1661,15 +1649,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f06001d
 			public const int common_signin_button_text_long = 2131099677;
 			
-			// aapt resource value: 0x7f0600a7
-			public const int Contact_cannot_add_contacts = 2131099815;
-			
-			// aapt resource value: 0x7f0600a8
-			public const int Contact_saved = 2131099816;
-			
-			// aapt resource value: 0x7f0600a9
-			public const int Contact_us = 2131099817;
-			
 			// aapt resource value: 0x7f060025
 			public const int contactus_error_addcontact = 2131099685;
 			
@@ -1691,26 +1670,8 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060083
 			public const int details_popup_button_nomail = 2131099779;
 			
-			// aapt resource value: 0x7f0600aa
-			public const int disable_gps_message = 2131099818;
-			
 			// aapt resource value: 0x7f06008a
 			public const int email_subject_hearing_app = 2131099786;
-			
-			// aapt resource value: 0x7f0600ab
-			public const int enable_gps_in_settings_message = 2131099819;
-			
-			// aapt resource value: 0x7f0600ac
-			public const int error_mesage_no_facebook = 2131099820;
-			
-			// aapt resource value: 0x7f0600ad
-			public const int error_mesage_no_twitter = 2131099821;
-			
-			// aapt resource value: 0x7f0600ae
-			public const int find_address = 2131099822;
-			
-			// aapt resource value: 0x7f0600af
-			public const int findstores = 2131099823;
 			
 			// aapt resource value: 0x7f06003c
 			public const int hearing_test_1 = 2131099708;
@@ -1778,9 +1739,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060071
 			public const int hearing_test_result_intro = 2131099761;
 			
-			// aapt resource value: 0x7f0600b0
-			public const int hearingAid_title = 2131099824;
-			
 			// aapt resource value: 0x7f060022
 			public const int hello = 2131099682;
 			
@@ -1793,8 +1751,11 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060035
 			public const int instructions3 = 2131099701;
 			
-			// aapt resource value: 0x7f0600b1
-			public const int learn_more = 2131099825;
+			// aapt resource value: 0x7f06006a
+			public const int learnmore_NHS_content = 2131099754;
+			
+			// aapt resource value: 0x7f060069
+			public const int learnmore_NHS_header = 2131099753;
 			
 			// aapt resource value: 0x7f060070
 			public const int learnmore_aftercare_content = 2131099760;
@@ -1855,12 +1816,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f060057
 			public const int learnmore_howcommon_header = 2131099735;
-			
-			// aapt resource value: 0x7f06006a
-			public const int learnmore_NHS_content = 2131099754;
-			
-			// aapt resource value: 0x7f060069
-			public const int learnmore_NHS_header = 2131099753;
 			
 			// aapt resource value: 0x7f06009e
 			public const int learnmore_purpose_content = 2131099806;
@@ -1940,12 +1895,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060099
 			public const int learnmore_worse_header = 2131099801;
 			
-			// aapt resource value: 0x7f0600b2
-			public const int locating_message = 2131099826;
-			
-			// aapt resource value: 0x7f0600b3
-			public const int mail_subject = 2131099827;
-			
 			// aapt resource value: 0x7f060028
 			public const int main_button_hearing_contact = 2131099688;
 			
@@ -1967,18 +1916,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060042
 			public const int message_check_maxlevel = 2131099714;
 			
-			// aapt resource value: 0x7f0600b4
-			public const int network_error_no_address_found_message = 2131099828;
-			
-			// aapt resource value: 0x7f0600b5
-			public const int network_error_no_connection = 2131099829;
-			
-			// aapt resource value: 0x7f0600b6
-			public const int network_error_no_connection_message = 2131099830;
-			
-			// aapt resource value: 0x7f0600b7
-			public const int network_error_title = 2131099831;
-			
 			// aapt resource value: 0x7f060084
 			public const int no_facebook_found = 2131099780;
 			
@@ -1993,12 +1930,6 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f06004b
 			public const int placeholder_searchbox = 2131099723;
-			
-			// aapt resource value: 0x7f0600b8
-			public const int popup_content = 2131099832;
-			
-			// aapt resource value: 0x7f0600b9
-			public const int popup_content_twitter = 2131099833;
 			
 			// aapt resource value: 0x7f06004f
 			public const int popup_general_no_connection = 2131099727;
@@ -2030,65 +1961,11 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060055
 			public const int shopsection_address = 2131099733;
 			
-			// aapt resource value: 0x7f0600ba
-			public const int ssConnectHeadphones = 2131099834;
-			
-			// aapt resource value: 0x7f0600bb
-			public const int ssConnectHeadphonesDescription = 2131099835;
-			
-			// aapt resource value: 0x7f0600bc
-			public const int ssHearingTestEnvironmentDescription = 2131099836;
-			
-			// aapt resource value: 0x7f0600bd
-			public const int ssHearingTestMusicDescription = 2131099837;
-			
-			// aapt resource value: 0x7f0600be
-			public const int ssHearingTestNoiseDescription = 2131099838;
-			
-			// aapt resource value: 0x7f0600bf
-			public const int ssHearingTestSpeechDescription = 2131099839;
-			
-			// aapt resource value: 0x7f0600c0
-			public const int ssInitHearingTestTitle = 2131099840;
-			
-			// aapt resource value: 0x7f0600c1
-			public const int ssNo = 2131099841;
-			
-			// aapt resource value: 0x7f0600c2
-			public const int ssVolumeAlertDescription = 2131099842;
-			
-			// aapt resource value: 0x7f0600c3
-			public const int ssVolumeAlertTitle = 2131099843;
-			
-			// aapt resource value: 0x7f0600c4
-			public const int ssYes = 2131099844;
-			
 			// aapt resource value: 0x7f060036
 			public const int start_the_check = 2131099702;
 			
 			// aapt resource value: 0x7f06002a
 			public const int terms_and_conditions = 2131099690;
-			
-			// aapt resource value: 0x7f0600c5
-			public const int TermsAndConditionsTextViewModalClinic1English = 2131099845;
-			
-			// aapt resource value: 0x7f0600c6
-			public const int TermsAndConditionsTextViewModalClinic2English = 2131099846;
-			
-			// aapt resource value: 0x7f0600c7
-			public const int tht_results_clinic_title = 2131099847;
-			
-			// aapt resource value: 0x7f0600c8
-			public const int tht_results_email_button = 2131099848;
-			
-			// aapt resource value: 0x7f0600c9
-			public const int tht_results_share_title = 2131099849;
-			
-			// aapt resource value: 0x7f0600ca
-			public const int tht_results_shut_title = 2131099850;
-			
-			// aapt resource value: 0x7f0600cb
-			public const int tht_results_thank_title = 2131099851;
 			
 			// aapt resource value: 0x7f06002c
 			public const int title_bar_hearing_test = 2131099692;
@@ -2144,9 +2021,6 @@ namespace BelleVo.Droid {
 			// aapt resource value: 0x7f060089
 			public const int underlined_terms_text = 2131099785;
 			
-			// aapt resource value: 0x7f0600cc
-			public const int updating_stores = 2131099852;
-			
 			// aapt resource value: 0x7f060053
 			public const int waiting_contacting_server = 2131099731;
 			
@@ -2155,6 +2029,132 @@ namespace BelleVo.Droid {
 			
 			// aapt resource value: 0x7f060054
 			public const int waiting_geocoding = 2131099732;
+			
+			// aapt resource value: 0x7f0600a3
+			public const int ActionBarTitleTextOfLegal = 2131099811;
+			
+			// aapt resource value: 0x7f0600a4
+			public const int ActionBarTitleTextOfTestInstructions = 2131099812;
+			
+			// aapt resource value: 0x7f0600a5
+			public const int alert_error_title = 2131099813;
+			
+			// aapt resource value: 0x7f0600a6
+			public const int alert_success_title = 2131099814;
+			
+			// aapt resource value: 0x7f0600a7
+			public const int Contact_cannot_add_contacts = 2131099815;
+			
+			// aapt resource value: 0x7f0600a8
+			public const int Contact_saved = 2131099816;
+			
+			// aapt resource value: 0x7f0600a9
+			public const int Contact_us = 2131099817;
+			
+			// aapt resource value: 0x7f0600aa
+			public const int disable_gps_message = 2131099818;
+			
+			// aapt resource value: 0x7f0600ab
+			public const int enable_gps_in_settings_message = 2131099819;
+			
+			// aapt resource value: 0x7f0600ac
+			public const int error_mesage_no_facebook = 2131099820;
+			
+			// aapt resource value: 0x7f0600ad
+			public const int error_mesage_no_twitter = 2131099821;
+			
+			// aapt resource value: 0x7f0600ae
+			public const int find_address = 2131099822;
+			
+			// aapt resource value: 0x7f0600af
+			public const int findstores = 2131099823;
+			
+			// aapt resource value: 0x7f0600b0
+			public const int hearingAid_title = 2131099824;
+			
+			// aapt resource value: 0x7f0600b1
+			public const int learn_more = 2131099825;
+			
+			// aapt resource value: 0x7f0600b2
+			public const int locating_message = 2131099826;
+			
+			// aapt resource value: 0x7f0600b3
+			public const int mail_subject = 2131099827;
+			
+			// aapt resource value: 0x7f0600b4
+			public const int network_error_no_address_found_message = 2131099828;
+			
+			// aapt resource value: 0x7f0600b5
+			public const int network_error_no_connection = 2131099829;
+			
+			// aapt resource value: 0x7f0600b6
+			public const int network_error_no_connection_message = 2131099830;
+			
+			// aapt resource value: 0x7f0600b7
+			public const int network_error_title = 2131099831;
+			
+			// aapt resource value: 0x7f0600b8
+			public const int popup_content = 2131099832;
+			
+			// aapt resource value: 0x7f0600b9
+			public const int popup_content_twitter = 2131099833;
+			
+			// aapt resource value: 0x7f0600ba
+			public const int ssConnectHeadphones = 2131099834;
+			
+			// aapt resource value: 0x7f0600bb
+			public const int ssConnectHeadphonesDescription = 2131099835;
+			
+			// aapt resource value: 0x7f0600bc
+			public const int ssHearingTestEnvironmentDescription = 2131099836;
+			
+			// aapt resource value: 0x7f0600bd
+			public const int ssHearingTestMusicDescription = 2131099837;
+			
+			// aapt resource value: 0x7f0600be
+			public const int ssHearingTestNoiseDescription = 2131099838;
+			
+			// aapt resource value: 0x7f0600bf
+			public const int ssHearingTestSpeechDescription = 2131099839;
+			
+			// aapt resource value: 0x7f0600c0
+			public const int ssInitHearingTestTitle = 2131099840;
+			
+			// aapt resource value: 0x7f0600c1
+			public const int ssNo = 2131099841;
+			
+			// aapt resource value: 0x7f0600c2
+			public const int ssVolumeAlertDescription = 2131099842;
+			
+			// aapt resource value: 0x7f0600c3
+			public const int ssVolumeAlertTitle = 2131099843;
+			
+			// aapt resource value: 0x7f0600c4
+			public const int ssYes = 2131099844;
+			
+			// aapt resource value: 0x7f0600c5
+			public const int TermsAndConditionsTextViewModalClinic1English = 2131099845;
+			
+			// aapt resource value: 0x7f0600c6
+			public const int TermsAndConditionsTextViewModalClinic2English = 2131099846;
+			
+			// aapt resource value: 0x7f0600c7
+			public const int tht_results_clinic_title = 2131099847;
+			
+			// aapt resource value: 0x7f0600c8
+			public const int tht_results_email_button = 2131099848;
+			
+			// aapt resource value: 0x7f0600c9
+			public const int tht_results_share_title = 2131099849;
+			
+			// aapt resource value: 0x7f0600ca
+			public const int tht_results_shut_title = 2131099850;
+			
+			// aapt resource value: 0x7f0600cb
+			public const int tht_results_thank_title = 2131099851;
+			
+			// aapt resource value: 0x7f0600cc
+			public const int updating_stores = 2131099852;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
