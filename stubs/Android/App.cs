@@ -31,7 +31,7 @@ namespace Android.App
 		public string[] Categories { get; set; }
 	}
 
-	public enum Result { Canceled = 0, Ok = -1 }
+	public enum Result { Canceled = 0 }
 
 	[Flags]
 	public enum ActionBarDisplayOptions { ShowCustom = 16 }

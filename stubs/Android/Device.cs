@@ -228,9 +228,11 @@ namespace StandIn
 			if (!Shown (v))
 				yield break;
 			yield return v;
+			var children = v is ViewGroup ? ((ViewGroup)v).Children.ToList () : new List<View> ();
 			var pager = v as Android.Support.V4.View.ViewPager;
-			var children = pager != null ? (pager.Pages.ContainsKey (pager.CurrentItem) ? new List<View> { pager.Pages [pager.CurrentItem] } : new List<View> ()) : v is ViewGroup ? ((ViewGroup)v).Children : new List<View> ();
-			foreach (var c in children.ToList ())
+			if (pager != null)
+				children = pager.Pages.Where (p => p.Key == pager.CurrentItem).Select (p => p.Value).ToList ();
+			foreach (var c in children)
 				foreach (var d in Walk (c))
 					yield return d;
 		}
@@ -299,9 +301,12 @@ namespace StandIn
 			sb.Append ("\n  map camera=" + (map.Camera == null ? "none" : map.Camera.Target + " zoom " + map.Camera.Zoom) + " markers=" + map.Markers.Count);
 			foreach (var m in map.Markers)
 				sb.Append ("\n    " + m);
-			if (map.InfoWindow != null)
-				foreach (var v in Walk (map.InfoWindow).Where (v => Res.NameOf ("Id", v.Id) != null))
-					sb.Append ("\n    info window: " + Describe (v, Res.NameOf ("Id", v.Id)));
+			sb.Append (InfoWindow (map, "\n    "));
+		}
+
+		static string InfoWindow (Android.Gms.Maps.GoogleMap map, string indent)
+		{
+			return map.InfoWindow == null ? "" : string.Concat (Walk (map.InfoWindow).Where (v => Res.NameOf ("Id", v.Id) != null).Select (v => indent + "info window: " + Describe (v, Res.NameOf ("Id", v.Id))));
 		}
 
 		static void Touch (View v)
@@ -436,12 +441,7 @@ namespace StandIn
 				var map = ShownViews ().OfType<Android.Gms.Maps.MapView> ().First ().Map;
 				var marker = map.Markers.First (m => m.Title == title);
 				map.Tap (marker);
-				var sb = new StringBuilder ("tapped marker " + title);
-				DescribeMap (new StringBuilder (), map);
-				if (map.InfoWindow != null)
-					foreach (var v in Walk (map.InfoWindow).Where (v => Res.NameOf ("Id", v.Id) != null))
-						sb.Append ("\n  info window: " + Describe (v, Res.NameOf ("Id", v.Id)));
-				return sb.ToString ();
+				return "tapped marker " + title + InfoWindow (map, "\n  ");
 			});
 		}
 	}

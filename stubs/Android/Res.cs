@@ -62,12 +62,11 @@ namespace StandIn
 			return f == null ? 0 : (int)f.GetRawConstantValue ();
 		}
 
-		/// <summary>"@string/x" and the like, to the id of x.</summary>
+		/// <summary>"@+id/x" or "@string/x", to the id of x.</summary>
 		internal static int Reference (string value)
 		{
 			var parts = value.TrimStart ('@', '+').Split ('/');
-			var type = parts [0] == "dimen" ? "Dimension" : parts [0] == "anim" ? "Animation" : char.ToUpperInvariant (parts [0] [0]) + parts [0].Substring (1);
-			return IdOf (type, parts [1]);
+			return IdOf (char.ToUpperInvariant (parts [0] [0]) + parts [0].Substring (1), parts [1]);
 		}
 
 		internal static string Value (string kind, string name)

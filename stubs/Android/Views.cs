@@ -14,7 +14,7 @@ namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 	public enum WindowFeatures { NoTitle = 1, ActionBar = 8 }
-	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
+	public enum MotionEventActions { Down = 0, Up = 1, Cancel = 3 }
 	public enum KeyEventActions { Down = 0, Up = 1 }
 	public enum Keycode { Enter = 66, Search = 84 }
 	public enum FocusSearchDirection { Up = 33, Down = 130 }
