@@ -1,6 +1,6 @@
 // The stand-in's phone: the state that Android keeps for the app (activity stack, dialogs, files,
 // preferences, locale, network, headphones, volume, location, contacts, clipboard, intents sent to
-// other apps, analytics hits) and the typed commands of shared/STAND-IN.md, which the device
+// other apps, analytics hits) and the typed commands of the README's command table, which the device
 // program reads from standard input and the tests call in-process.
 using System;
 using System.Collections.Generic;

@@ -126,6 +126,8 @@ namespace StandIn
 			var id = attrs.Get ("id");
 			if (id != null)
 				view.Id = Reference (id);
+			if (attrs.Get ("autoLink") == "web" && view is TextView)
+				((TextView)view).AutoLinkWeb = true;
 			var text = attrs.Get ("text");
 			if (text != null && view is TextView)
 				((TextView)view).Text = text.StartsWith ("@string/") ? Value ("string", text.Substring (8)) : text;

@@ -1,6 +1,6 @@
 // Stand-in for Android.Widget, Android.Text, Android.Util and Android.Graphics of Mono.Android:
-// the widgets the app's layouts and code use, keeping text, progress, rows and spans; text height
-// is measured from a plain character width.
+// the widgets the app's layouts and code use, keeping text, progress, rows, spans and web links;
+// text height is measured from a plain character width.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +17,7 @@ namespace Android.Widget
 		Java.Lang.ICharSequence text = new SpannableString (string.Empty);
 		internal float TextSizePx = 14 * 3;
 		internal Android.Graphics.Color? TextColor;
+		internal bool AutoLinkWeb;
 
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
@@ -33,10 +34,24 @@ namespace Android.Widget
 			get { return text; }
 			set {
 				bool changed = text.ToString () != value.ToString ();
-				text = value;
+				text = AutoLinkWeb ? Linkify (value) : value;
 				if (changed && TextChanged != null)
 					TextChanged (this, new TextChangedEventArgs ());
 			}
+		}
+
+		/// <summary>autoLink="web": a URL span over each web URL, then LinkMovementMethod if there was one.
+		/// A Spannable gets the spans itself, as on Android.</summary>
+		Java.Lang.ICharSequence Linkify (Java.Lang.ICharSequence value)
+		{
+			var urls = Android.Util.Patterns.WebUrl.regex.Matches (value.ToString ());
+			if (urls.Count == 0)
+				return value;
+			var spannable = value as SpannableString ?? new SpannableString (value.ToString ());
+			foreach (Match url in urls)
+				spannable.SetSpan (new Android.Text.Style.URLSpan (url.Value), url.Index, url.Index + url.Length, SpanTypes.ExclusiveExclusive);
+			MovementMethod = new Android.Text.Method.LinkMovementMethod ();
+			return spannable;
 		}
 
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
@@ -52,11 +67,11 @@ namespace Android.Widget
 			return (int)(lines * TextSizePx * 1.2f);
 		}
 
-		/// <summary>A tap on a text that holds a clickable span clicks the span.</summary>
+		/// <summary>A tap on a text with a movement method clicks its first clickable span.</summary>
 		public override bool OnTouchEvent (MotionEvent e)
 		{
 			var spannable = text as SpannableString;
-			var span = spannable == null ? null : spannable.Spans.Select (s => s.What).OfType<Android.Text.Style.ClickableSpan> ().FirstOrDefault ();
+			var span = spannable == null || MovementMethod == null ? null : spannable.Spans.Select (s => s.What).OfType<Android.Text.Style.ClickableSpan> ().FirstOrDefault ();
 			if (span != null && e.Action == MotionEventActions.Up) {
 				span.OnClick (this);
 				return true;
@@ -227,6 +242,19 @@ namespace Android.Text.Style
 	public abstract class ClickableSpan : Java.Lang.Object
 	{
 		public abstract void OnClick (View widget);
+	}
+
+	/// <summary>Opens its URL with ACTION_VIEW from the tapped view's context.</summary>
+	public class URLSpan : ClickableSpan
+	{
+		readonly string url;
+		public URLSpan (string url) { this.url = url; }
+		public override void OnClick (View widget)
+		{
+			var intent = new Intent (Intent.ActionView);
+			intent.SetData (Android.Net.Uri.Parse (url));
+			widget.Context.StartActivity (intent);
+		}
 	}
 }
 

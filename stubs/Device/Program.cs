@@ -1,5 +1,5 @@
 // The device program of the Android stand-in: launches the app's MainLauncher activity, then runs
-// one typed command a line from standard input (see shared/STAND-IN.md) and prints what it did.
+// one typed command a line from standard input (see the README's command table) and prints what it did.
 using System;
 using StandIn;
 

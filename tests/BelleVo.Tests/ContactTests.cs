@@ -30,6 +30,8 @@ namespace BelleVo.Tests
 			Assert.Contains ("ss_stores_store_info_call_button SSButton \"0113 496 0004\"", screen);
 			Assert.Contains ("ss_stores_request_appointment_link SSTextView \"http://www.hearing-store-nl.example/horen/winkelzoeker\"", screen);
 			Assert.Equal ("analytics: page Contact Us Form", device.Hits.Last ());
+			device.Tap ("ss_stores_request_appointment_link");
+			Phone.Until (device, "android.intent.action.VIEW data=http://www.hearing-store-nl.example/horen/winkelzoeker", command: "sent");
 			device.Tap ("ss_actionbar_home");
 			Phone.Until (device, "activity: MainActivity");
 		}
