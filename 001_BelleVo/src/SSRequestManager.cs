@@ -57,9 +57,9 @@ namespace BelleVo
                 // A cached hash is appended as a path segment, letting the server answer
                 // NotModified.
                 md5_old = md5_old == string.Empty ? md5_old : "/" + md5_old;
-				var httpClient = new HttpClient ();
+				using var httpClient = new HttpClient ();
 				httpClient.Timeout = TimeSpan.FromSeconds (7);
-                var request = new HttpRequestMessage (HttpMethod.Get, SSConstants.UrlStoreList + md5_old);
+                using var request = new HttpRequestMessage (HttpMethod.Get, SSConstants.UrlStoreList + md5_old);
 				HttpResponseMessage response = null;
                 var task = httpClient.SendAsync (request);
                 await task;

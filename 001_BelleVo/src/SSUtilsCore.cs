@@ -34,9 +34,9 @@ namespace BelleVo
 		{
 			double theta = lon1 - lon2;
 			// Spherical law of cosines. Rounding can push the sum just above 1 for identical
-			// points, making Acos return NaN.
+			// points, so it is held to 1 before Acos.
 			double dist = Math.Sin (deg2rad (lat1)) * Math.Sin (deg2rad (lat2)) + Math.Cos (deg2rad (lat1)) * Math.Cos (deg2rad (lat2)) * Math.Cos (deg2rad (theta));
-			dist = Math.Acos (dist);
+			dist = Math.Acos (Math.Min (1, dist));
 			dist = rad2deg (dist);
 			// Degrees of arc times 60 gives nautical miles; times 1.1515 gives statute miles, so 1
 			// degree is about 69.09 miles.
