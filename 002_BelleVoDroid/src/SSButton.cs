@@ -42,6 +42,7 @@ namespace BelleVo.Droid
             var attributeArray = ctx.ObtainStyledAttributes(attrs, Resource.Styleable.SSFontStyle);
 
             bool noScale = attributeArray.GetBoolean(Resource.Styleable.SSFontStyle_scalesize, false);
+            attributeArray.Recycle();
             if(noScale)
             {
                 try
@@ -49,7 +50,7 @@ namespace BelleVo.Droid
                     int fontSize = (int)this.Resources.GetDimension(Resource.Dimension.ssNoScaleFontSize);
                     if(fontSize > 0)
                     {
-                        this.SetTextSize(Android.Util.ComplexUnitType.Sp, (float)fontSize);
+                        this.SetTextSize(Android.Util.ComplexUnitType.Px, (float)fontSize);
                     }
                 }
                 catch(Exception e) 
@@ -73,12 +74,13 @@ namespace BelleVo.Droid
                 else if (e.Action == Android.Views.MotionEventActions.Cancel || e.Action == Android.Views.MotionEventActions.Up)
                 {
                     Android.Views.Animations.Animation an2 = Android.Views.Animations.AnimationUtils.LoadAnimation(this.Context, Resource.Animation.scale_down);
+                    bool pressed = e.Action == Android.Views.MotionEventActions.Up;
 
-                    // Raised from AnimationEnd, so OnPressed runs after the scale-down, and on
-                    // Cancel as well as on Up.
+                    // Raised from AnimationEnd, so OnPressed runs after the scale-down; a Cancel
+                    // scales down without a press.
                     an2.AnimationEnd += (sender, e2) =>
                     {
-                        if (OnPressed != null) OnPressed(this, null);
+                        if (pressed && OnPressed != null) OnPressed(this, null);
                         Handled = false;
                     };
 

@@ -43,17 +43,17 @@ namespace BelleVo.Droid
 		}
 
 		/// <summary>
-		/// Counts are stored under the day-of-year number as the key, so the same day a year later
-		/// reuses the old count and old keys are never removed.
+		/// Counts are stored under the year and day-of-year as the key, for example "2026-348";
+		/// old keys are never removed.
 		/// </summary>
 		public static void UpdateCounterMails(Android.Content.Context ctx){
 			var sp = PreferenceManager.GetDefaultSharedPreferences (ctx);
 			var spe = sp.Edit ();
 
 			var date = Java.Util.Calendar.GetInstance (Java.Util.TimeZone.Default);
-			var days = sp.GetInt (date.Get (Java.Util.CalendarField.DayOfYear).ToString (), 0);
+			var days = sp.GetInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), 0);
 			days++;
-			spe.PutInt (date.Get (Java.Util.CalendarField.DayOfYear) + "" , days);
+			spe.PutInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), days);
 
 			spe.Apply ();
 		}
@@ -64,7 +64,7 @@ namespace BelleVo.Droid
 			var date = Java.Util.Calendar.GetInstance (Java.Util.TimeZone.Default);
 
 			var canSend = false;
-			var days = sp.GetInt (date.Get (Java.Util.CalendarField.DayOfYear) + "", 0);
+			var days = sp.GetInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), 0);
 			// Sending is allowed while the count after one more mail stays at or under 10, so 9
 			// sent today still allows one more.
 			if (days + 1 <= LimitMailsForDay) {

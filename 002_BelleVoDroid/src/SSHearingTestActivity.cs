@@ -158,7 +158,7 @@ namespace BelleVo.Droid
                         global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Move to results. Speech(" + vms[0].SelectValue + ") Noise(" + vms[1].SelectValue + ").");
 
                         Intent goToCallBeforeResults = new Intent(this, typeof(SSHearingTestResultsActivity));
-                        this.Intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                        goToCallBeforeResults.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                         // Only the speech and noise levels, each from 0 to 1, go to the results
                         // screen.
                         var result = new SSHearingTestResulViewModel(vms[0].SelectValue, vms[1].SelectValue);

@@ -82,7 +82,7 @@ namespace BelleVo.Droid
 		}
 
 		public void Next(){
-			Next (300);
+			Next (Duration);
 		}
 
 		private void Next(long duration){

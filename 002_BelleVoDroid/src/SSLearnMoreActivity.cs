@@ -127,6 +127,7 @@ namespace BelleVo.Droid {
 			// resource id of 0 makes GetString throw.
 			var contentStringId = styledAttributes.GetResourceId (0, 0);
 			var headerStringId = styledAttributes.GetResourceId (2, 0);
+			styledAttributes.Recycle ();
 
 
 			header = (RelativeLayout)root.FindViewById (Resource.Id.header);

@@ -71,6 +71,7 @@ namespace BelleVo.Droid
 			var mp = new MediaPlayer ();
 			mp.Reset ();
 			mp.SetDataSource (mp_delayFile.FileDescriptor, mp_delayFile.StartOffset, mp_delayFile.Length);
+			mp_delayFile.Close ();
 			mp.Looping = true;
 			mp.Prepare ();
 			return mp;

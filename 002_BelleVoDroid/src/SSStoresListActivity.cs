@@ -248,7 +248,7 @@ namespace BelleVo.Droid
 					mapFragment.NewSearchFailed();
 					return;
 				}
-				if (result.Count > 0) {
+				if (result != null && result.Count > 0) {
 					Address returnedAddress = result[0];
 					// Dutch uses 'K' (km) and all other languages 'M' (miles), matching the unit
 					// label in SStoresListAdapter.

@@ -21,6 +21,8 @@ namespace BelleVo.Droid {
 	public class SStoresMapFragment : SupportMapFragment, IOnMapReadyCallback {
 
 		SSListStoreViewModel vm;
+		GoogleMap map;
+		bool listenersAttached;
 
 		public SStoresMapFragment(SSListStoreViewModel vm){
 			this.vm = vm;
@@ -29,25 +31,28 @@ namespace BelleVo.Droid {
 		public void OnMapReady (GoogleMap googleMap){
 
 			// OnMapReady runs again on every Ready or Changed event, so the markers from the last
-			// pass are cleared first.
+			// pass are cleared first, and the click handlers are added to each map only once.
 			googleMap.Clear ();
-			googleMap.InfoWindowClick += (object sender, GoogleMap.InfoWindowClickEventArgs e) => {
-				Intent intent = new Intent(Android.App.Application.Context, typeof(SSContactUsActivity));
-				// Each marker's title is its store id as a string, so the tapped store is found by
-				// matching that text. The store goes to the contact screen as JSON under the
-				// "store" extra.
-				SSStore store = vm.Stores.Find(o => (o.StoreId.ToString() + string.Empty) == e.Marker.Title);
-				string serializedStore = JsonConvert.SerializeObject(store);
-				intent.PutExtra("store", serializedStore);
-				Activity.StartActivity(intent);
-			};
+			if (map != googleMap) {
+				map = googleMap;
+				googleMap.InfoWindowClick += (object sender, GoogleMap.InfoWindowClickEventArgs e) => {
+					Intent intent = new Intent(Android.App.Application.Context, typeof(SSContactUsActivity));
+					// Each marker's title is its store id as a string, so the tapped store is found by
+					// matching that text. The store goes to the contact screen as JSON under the
+					// "store" extra.
+					SSStore store = vm.Stores.Find(o => (o.StoreId.ToString() + string.Empty) == e.Marker.Title);
+					string serializedStore = JsonConvert.SerializeObject(store);
+					intent.PutExtra("store", serializedStore);
+					Activity.StartActivity(intent);
+				};
 
-			// Setting Handled turns off the map's default marker-click behaviour, so only the info
-			// window is shown.
-			googleMap.MarkerClick += (object sender, GoogleMap.MarkerClickEventArgs e) => {
-				e.Marker.ShowInfoWindow();
-				e.Handled = true;
-			};
+				// Setting Handled turns off the map's default marker-click behaviour, so only the info
+				// window is shown.
+				googleMap.MarkerClick += (object sender, GoogleMap.MarkerClickEventArgs e) => {
+					e.Marker.ShowInfoWindow();
+					e.Handled = true;
+				};
+			}
 
 			// The popup adapter and markers are set up only when there are stores. With no stores
 			// the camera shows a wide view at zoom 5.
@@ -111,8 +116,12 @@ namespace BelleVo.Droid {
 			spec.OnFragmentAttacched();
 		}
 
-		//Attaches the events of the view model to the implemented events.
+		//Attaches the events of the view model to the implemented events, once, as a retained
+		//fragment is attached again after a configuration change.
 		public void AttachListenersToVm() {
+			if (listenersAttached)
+				return;
+			listenersAttached = true;
 
 			// Posting to the main looper runs GetMapAsync on the UI thread, whatever thread raises
 			// the event.

@@ -37,6 +37,7 @@ namespace BelleVo.Droid
             var attributeArray = ctx.ObtainStyledAttributes(attrs, Resource.Styleable.SSFontStyle);
 
             bool noScale = attributeArray.GetBoolean(Resource.Styleable.SSFontStyle_scalesize, false);
+            attributeArray.Recycle();
             if(noScale)
             {
                 try
@@ -46,7 +47,7 @@ namespace BelleVo.Droid
                     int fontSize = (int)this.Resources.GetDimension(Resource.Dimension.ssNoScaleFontSize);
                     if(fontSize > 0)
                     {
-                        SetTextSize(Android.Util.ComplexUnitType.Sp, (float)fontSize);
+                        SetTextSize(Android.Util.ComplexUnitType.Px, (float)fontSize);
                     }
                 }
                 catch(System.Exception e) 

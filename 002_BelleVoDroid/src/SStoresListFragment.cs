@@ -23,6 +23,7 @@ namespace BelleVo.Droid
 		private ListView storesListView;
 		private SSTextView message;
 		private ProgressBar progress;
+		private bool listenersAttached;
 
 		public SStoresListFragment(SSListStoreViewModel vm) : base() {
 			this.vm = vm;
@@ -30,13 +31,16 @@ namespace BelleVo.Droid
 
 		public override void OnAttach(Activity act) {
 			base.OnAttach (act);
-			// Handlers are added to the shared view model on every attach, so a re-attached
-			// fragment subscribes again.
+			// Handlers are added to the shared view model on the first attach only; a re-attached
+			// fragment keeps them.
 			AttachListenersToVm ();
 			((SSStoresListActivity)act).OnFragmentAttacched();
 		}
 
 		public void AttachListenersToVm() {
+			if (listenersAttached)
+				return;
+			listenersAttached = true;
 			vm.Ready += (object sender, EventArgs e) => {
 				// Activity can be null once the fragment is detached, and the event may arrive off
 				// the UI thread.
@@ -76,16 +80,16 @@ namespace BelleVo.Droid
 		public override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
-			// The instance is kept across configuration changes, so the cached view and the
-			// view-model subscriptions stay.
+			// The instance is kept across configuration changes, so the view-model subscriptions
+			// stay; the cached view is dropped with the old activity's view tree.
 			RetainInstance = true;
 		}
 
 		public override Android.Views.View OnCreateView (Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
 		{
 			base.OnCreateView (inflater, container, savedInstanceState);
-			// The inflated view is cached and returned again on later calls, so lookups and the
-			// footer are added only once.
+			// The inflated view is cached and returned again on later calls until OnDestroyView,
+			// so lookups and the footer are added only once per view.
 			if (v == null) {
 				v = inflater.Inflate (Resource.Layout.StoreLocatorListLayout, container, false);
 
@@ -104,6 +108,12 @@ namespace BelleVo.Droid
 			}
 
 			return v;
+		}
+
+		public override void OnDestroyView ()
+		{
+			base.OnDestroyView ();
+			v = null;
 		}
 
 		/**
@@ -159,9 +169,7 @@ namespace BelleVo.Droid
 		private void ShowList() {
 			Handler h = new Handler (Looper.MainLooper);
 			h.Post (new Action (() => {
-				// Despite its name, this hides the list. Since HideAll posts HideMessage first,
-				// the list ends up hidden after the load finishes.
-				storesListView.Visibility = ViewStates.Invisible;
+				storesListView.Visibility = ViewStates.Visible;
 			}));
 		}
 

@@ -315,6 +315,7 @@ namespace Android.Content.Res
 		public Java.IO.FileDescriptor FileDescriptor { get; internal set; }
 		public long StartOffset { get { return 0; } }
 		public long Length { get; internal set; }
+		public void Close () { }
 	}
 
 	public class AssetManager : Java.Lang.Object

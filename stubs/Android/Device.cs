@@ -182,6 +182,7 @@ namespace StandIn
 				switch (words [0]) {
 				case "screen": return Screen ();
 				case "tap": return Tap (arg (1), words.Length > 2 ? int.Parse (arg (2)) : 1);
+				case "cancel": return Cancel (arg (1), words.Length > 2 ? int.Parse (arg (2)) : 1);
 				case "row": return Row (int.Parse (arg (1)));
 				case "type": return Type (arg (1), string.Join (" ", words.Skip (2)));
 				case "key": return Key (arg (1));
@@ -281,6 +282,7 @@ namespace StandIn
 					foreach (var span in spannable.Spans)
 						s += " " + (span.What is Android.Text.Style.UnderlineSpan ? "underline" : "link") + "=\"" + text.Text.Substring (span.Start, span.End - span.Start) + "\"";
 				if (text.TextColor.HasValue) s += " color=" + text.TextColor;
+				if (text.TextSizePx != 14 * 3) s += " size=" + text.TextSizePx + "px";
 			}
 			var seek = v as SeekBar;
 			if (seek != null) s += " progress=" + seek.Progress;
@@ -324,6 +326,17 @@ namespace StandIn
 		public string Tap (string id, int n = 1)
 		{
 			return OnMain (() => { Touch (Find (id, n)); return "tapped " + id; });
+		}
+
+		/// <summary>A touch on the view that is cancelled, as when the finger slides away.</summary>
+		public string Cancel (string id, int n = 1)
+		{
+			return OnMain (() => {
+				var v = Find (id, n);
+				v.DispatchTouch (new MotionEvent (MotionEventActions.Down));
+				v.DispatchTouch (new MotionEvent (MotionEventActions.Cancel));
+				return "cancelled a touch on " + id;
+			});
 		}
 
 		public string Row (int n)

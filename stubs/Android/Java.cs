@@ -64,13 +64,13 @@ namespace Java.Util
 		public static TimeZone Default { get { return new TimeZone (); } }
 	}
 
-	public enum CalendarField { DayOfYear = 6 }
+	public enum CalendarField { Year = 1, DayOfYear = 6 }
 
 	public class Calendar : Java.Lang.Object
 	{
 		DateTime now = DateTime.Now;
 		public static Calendar GetInstance (TimeZone zone) { return new Calendar (); }
-		public int Get (CalendarField field) { return now.DayOfYear; }
+		public int Get (CalendarField field) { return field == CalendarField.Year ? now.Year : now.DayOfYear; }
 	}
 }
 

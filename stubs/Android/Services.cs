@@ -122,12 +122,14 @@ namespace Android.Locations
 			if (!Device.Current.Network)
 				throw new Java.IO.IOException ("Unable to resolve host");
 			var name = locationName.Trim ();
-			return File.ReadLines (Path.Combine (AppContext.BaseDirectory, "gazetteer.txt"))
+			var found = File.ReadLines (Path.Combine (AppContext.BaseDirectory, "gazetteer.txt"))
 				.Select (l => l.Split (';'))
 				.Where (f => f.Length == 3 && name.Length > 0 && f [0].StartsWith (name, StringComparison.OrdinalIgnoreCase))
 				.Take (maxResults)
 				.Select (f => new Address { Latitude = double.Parse (f [1], CultureInfo.InvariantCulture), Longitude = double.Parse (f [2], CultureInfo.InvariantCulture) })
 				.ToList ();
+			// As on Android, no match can give null instead of an empty list.
+			return found.Count == 0 ? null : found;
 		}
 	}
 }

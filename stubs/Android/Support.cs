@@ -34,6 +34,7 @@ namespace Android.Support.V4.App
 		public virtual void OnCreate (Bundle savedInstanceState) { }
 		public virtual Android.Views.View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
 		public virtual void OnResume () { }
+		public virtual void OnDestroyView () { }
 
 		/// <summary>Attach, create, create the view and resume, as the host does for a page.</summary>
 		internal Android.Views.View Attach (FragmentActivity activity, ViewGroup container)

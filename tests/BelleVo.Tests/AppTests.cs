@@ -24,8 +24,11 @@ namespace BelleVo.Tests
 			Assert.Contains ("MainButtonBookYourHearingtest SSButton \"Take the hearing test\"", menu);
 			Assert.Contains ("MainButtonFindAStore SSButton \"Find a store\"", menu);
 			Assert.Contains ("MainButtonLearnMore SSButton \"Learn more about hearing\"", menu);
-			Assert.Contains ("MainTextTermsAndCOnditions SSTextView \"Terms and conditions\"", menu);
+			Assert.Contains ("MainTextTermsAndCOnditions SSTextView \"Terms and conditions\" size=48px", menu);
 			Assert.Equal (2, device.Hits.Count (h => h == "analytics: page Main"));
+			device.Cancel ("MainButtonFindAStore");
+			device.Wait (300);
+			Assert.StartsWith ("activity: MainActivity", device.Screen ());
 
 			foreach (var (entry, screen) in new[] {
 				("MainButtonBookYourHearingtest", "SSTestInstructionsActivity"), ("MainButtonFindAStore", "SSStoresListActivity"),

@@ -84,6 +84,12 @@ namespace BelleVo.Tests
 			Assert.True (SSFileManager.CanSendEmail (context));
 			SSFileManager.UpdateCounterMails (context);
 			Assert.False (SSFileManager.CanSendEmail (context));
+
+			// Ten mails on this day of the year, a year ago, leave today's mails free.
+			Phone.Start ();
+			context = Android.App.Application.Context;
+			Android.Preferences.PreferenceManager.GetDefaultSharedPreferences (context).Edit ().PutInt (System.DateTime.Now.DayOfYear.ToString (), 10).Apply ();
+			Assert.True (SSFileManager.CanSendEmail (context));
 		}
 	}
 }

@@ -39,6 +39,7 @@ namespace BelleVo.Tests
 
 				device = Stores (network: false);
 				Phone.Until (device, "dialog: \"Network error\" \"The stores could not be loaded. Check your connection.\"");
+				Phone.Until (device, "storelist ListView");
 				device.Tap ("tab2");
 				Assert.Contains ("map camera=55.3631,-3.4433 zoom 5 markers=0", Phone.Until (device, "map camera"));
 				device.Button ("positive");
@@ -103,6 +104,10 @@ namespace BelleVo.Tests
 			Assert.Contains ("map camera=51.752,-1.2577 zoom 11", screen);
 			Assert.Equal (2, screen.Split ('\n').Count (l => l.StartsWith ("    marker \"8\" 51.752,-1.2577")));
 			Assert.Contains ("info window: BookTestMarkerPopupTitle TextView \"Belle Vo Oxford\"", device.Marker ("8"));
+			Phone.Until (device, "ss_stores_store_name SSTextView \"Belle Vo Oxford\"");
+			device.Back ();
+			Phone.Until (device, "activity: SSStoresListActivity");
+			device.Marker ("8");
 			Phone.Until (device, "ss_stores_store_name SSTextView \"Belle Vo Oxford\"");
 			device.Tap ("ss_actionbar_home");
 			Phone.Until (device, "activity: MainActivity");
