@@ -311,10 +311,10 @@ namespace StandIn
 			return map.InfoWindow == null ? "" : string.Concat (Walk (map.InfoWindow).Where (v => Res.NameOf ("Id", v.Id) != null).Select (v => indent + "info window: " + Describe (v, Res.NameOf ("Id", v.Id))));
 		}
 
-		static void Touch (View v)
+		static void Touch (View v, MotionEventActions end = MotionEventActions.Up)
 		{
 			v.DispatchTouch (new MotionEvent (MotionEventActions.Down));
-			v.DispatchTouch (new MotionEvent (MotionEventActions.Up));
+			v.DispatchTouch (new MotionEvent (end));
 		}
 
 		/// <summary>Starts an activity of the app from an Intent, as another screen would.</summary>
@@ -331,12 +331,7 @@ namespace StandIn
 		/// <summary>A touch on the view that is cancelled, as when the finger slides away.</summary>
 		public string Cancel (string id, int n = 1)
 		{
-			return OnMain (() => {
-				var v = Find (id, n);
-				v.DispatchTouch (new MotionEvent (MotionEventActions.Down));
-				v.DispatchTouch (new MotionEvent (MotionEventActions.Cancel));
-				return "cancelled a touch on " + id;
-			});
+			return OnMain (() => { Touch (Find (id, n), MotionEventActions.Cancel); return "cancelled a touch on " + id; });
 		}
 
 		public string Row (int n)
