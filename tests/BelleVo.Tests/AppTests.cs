@@ -35,6 +35,9 @@ namespace BelleVo.Tests
 				("MainButtonLearnMore", "SSLearnMoreActivity"), ("MainTextTermsAndCOnditions", "SSTermsAndConditionsActivity") }) {
 				device.Tap (entry);
 				Phone.Until (device, "activity: " + screen);
+				// The store list's download writes the cache of the shared data manager: it ends before the next test.
+				if (screen == "SSStoresListActivity")
+					Phone.Until (device, "Finding your location...");
 				Assert.Equal ("slide_in_right,slide_out_left", device.Transitions.Last ());
 				device.Back ();
 				Phone.Until (device, "activity: MainActivity");

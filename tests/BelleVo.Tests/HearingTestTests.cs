@@ -159,6 +159,7 @@ namespace BelleVo.Tests
 			Assert.True (screen.Contains ("good SSTextView \"Slight hearing loss\" color=#ffc68a00 scale=1.4"), screen);
 			device.Tap ("button2");
 			Phone.Until (device, "activity: SSStoresListActivity");
+			Phone.Until (device, "Finding your location...");
 			device.Back ();
 			device.Tap ("button1");
 			Phone.Until (device, "activity: MainActivity");
