@@ -1,4 +1,4 @@
-// Stand-in for Android's resource system: reads 002_BelleVoDroid's Resources/ and Assets/ copied
+// Stand-in for Android's resource system: reads BelleVo.Droid's Resources/ and Assets/ copied
 // beside the build. Names and ids come from the app's Resource class by reflection, so the ids in
 // Resource.Designer.cs keep their values; layouts (.axml) are inflated into stand-in views.
 using System;
