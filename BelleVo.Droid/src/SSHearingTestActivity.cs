@@ -132,14 +132,14 @@ namespace BelleVo.Droid
             // Fragments are added in vms order, so pager position equals step index. Each fragment
             // gets a JSON copy of its view model, so levels reach vms only through
             // OnSliderChanged.
-            SSHearingTestFragment fm1 = SSHearingTestFragment.NewInstance(vms[0]);
-            adapter.AddFragment(fm1);
-            SSHearingTestFragment fm2 = SSHearingTestFragment.NewInstance(vms[1]);
-            adapter.AddFragment(fm2);
-            SSHearingTestFragment fm3 = SSHearingTestFragment.NewInstance(vms[2]);
-            adapter.AddFragment(fm3);
-            SSHearingTestFragment fm4 = SSHearingTestFragment.NewInstance(vms[3]);
-            adapter.AddFragment(fm4);
+            SSHearingTestFragment frag0 = SSHearingTestFragment.NewInstance(vms[0]);
+            adapter.AddFragment(frag0);
+            SSHearingTestFragment frag1 = SSHearingTestFragment.NewInstance(vms[1]);
+            adapter.AddFragment(frag1);
+            SSHearingTestFragment frag2 = SSHearingTestFragment.NewInstance(vms[2]);
+            adapter.AddFragment(frag2);
+            SSHearingTestFragment frag3 = SSHearingTestFragment.NewInstance(vms[3]);
+            adapter.AddFragment(frag3);
 
             pager.Adapter = adapter;
 
@@ -157,14 +157,14 @@ namespace BelleVo.Droid
 
                         global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Move to results. Speech(" + vms[0].SelectValue + ") Noise(" + vms[1].SelectValue + ").");
 
-                        Intent goToCallBeforeResults = new Intent(this, typeof(SSHearingTestResultsActivity));
-                        goToCallBeforeResults.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                        Intent goToResults = new Intent(this, typeof(SSHearingTestResultsActivity));
+                        goToResults.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                         // Only the speech and noise levels, each from 0 to 1, go to the results
                         // screen.
                         var result = new SSHearingTestResulViewModel(vms[0].SelectValue, vms[1].SelectValue);
                         string resultJson = JsonConvert.SerializeObject(result);
-                        goToCallBeforeResults.PutExtra("result", resultJson);
-                        StartActivity(goToCallBeforeResults);
+                        goToResults.PutExtra("result", resultJson);
+                        StartActivity(goToResults);
                         OverridePendingTransition(Resource.Animation.move_up_in, Resource.Animation.move_down_out);
                         Finish();
                     }, uiTask);

@@ -22,12 +22,12 @@ namespace BelleVo.Droid
 
         public static SSHearingTestFragment NewInstance (SSHearingTestStepViewModel vm)
         {
-            var frag1 = new SSHearingTestFragment ();
+            var fragment = new SSHearingTestFragment ();
             var args = new Bundle ();
             // The view model travels as JSON in the arguments, so it survives fragment recreation.
             args.PutString ("vm", JsonConvert.SerializeObject (vm));
-            frag1.Arguments = args;
-            return frag1;
+            fragment.Arguments = args;
+            return fragment;
         }
 
         public override void OnCreate (Bundle savedInstanceState)
@@ -64,7 +64,7 @@ namespace BelleVo.Droid
                 next.Clickable = false;
                 // The lock is static and shared by all step fragments, so only one Next call runs
                 // at a time.
-                lock(obj)
+                lock(nextLock)
                 {
                     Console.WriteLine("Pressed Continue button");
                     if(Activity != null)
@@ -76,7 +76,7 @@ namespace BelleVo.Droid
             return view;
         }
 
-        static readonly object obj = new object();
+        static readonly object nextLock = new object();
 
         /// <summary>
         /// Slider progress (0 to 100) and the step index it belongs to, for OnSliderChanged.

@@ -129,10 +129,10 @@ namespace BelleVo.Droid
 			if (previousStep >= 0) {
 				var animation = AnimationUtils.LoadAnimation (this.Context, Resource.Animation.AnimationClearBackground);
 				animation.Duration = duration;
-				var box = FindViewById<ImageView> (tickViews [previousStep]);
-				box.Visibility = ViewStates.Visible;
-				var cast = FindViewById (backgroundViews [previousStep]);
-				cast.StartAnimation (animation);
+				var tick = FindViewById<ImageView> (tickViews [previousStep]);
+				tick.Visibility = ViewStates.Visible;
+				var box = FindViewById (backgroundViews [previousStep]);
+				box.StartAnimation (animation);
 			}
 		}
 

@@ -254,8 +254,8 @@ namespace BelleVo.Droid
 			// Scrolls so the result view ends up centred vertically: its top minus half the space
 			// left around it, for example top 1500, scroll height 800 and view height 200 give
 			// 1500 - 300 = 1200.
-			var scroll = ObjectAnimator.OfInt(this.scroll, "scrollY", new int[] {start == FocusSearchDirection.Up ? 0 : this.scroll.Bottom, this.result.Top - (this.scroll.Height - this.result.Height)/2 });
-			scroll.SetDuration (timeAnimation);
+			var scrollAnimation = ObjectAnimator.OfInt(this.scroll, "scrollY", new int[] {start == FocusSearchDirection.Up ? 0 : this.scroll.Bottom, this.result.Top - (this.scroll.Height - this.result.Height)/2 });
+			scrollAnimation.SetDuration (timeAnimation);
 			// Once the scroll ends, the result first shrinks to 0.95 over 50 ms and then grows to
 			// 1.4 over 200 ms.
 			var listener = new SSAnimatorListener() {
@@ -277,10 +277,10 @@ namespace BelleVo.Droid
 					set.Start ();					
 				}
 			};	
-			scroll.AddListener (listener);
+			scrollAnimation.AddListener (listener);
 			result.SetTextColor(colorResult);
 			this.scroll.Background = scrollBackground;
-			scroll.Start ();
+			scrollAnimation.Start ();
 		}
 
 

@@ -49,9 +49,9 @@ namespace BelleVo.Droid
 				instance.filePositionList.Insert((int)SSSounds.RestaurantNoise, mpRestaurant.CurrentPosition);
 				instance.playersList.Insert((int)SSSounds.RestaurantNoise, mpRestaurant);
 
-				var mpStation = InitMP (ctx, "Sounds/Traffic_noise.mp3");
-				instance.filePositionList.Insert ((int)SSSounds.TrafficNoise, mpStation.CurrentPosition);
-				instance.playersList.Insert ((int)SSSounds.TrafficNoise, mpStation);
+				var mpTraffic = InitMP (ctx, "Sounds/Traffic_noise.mp3");
+				instance.filePositionList.Insert ((int)SSSounds.TrafficNoise, mpTraffic.CurrentPosition);
+				instance.playersList.Insert ((int)SSSounds.TrafficNoise, mpTraffic);
 
 				var mpWhite = InitMP (ctx, "Sounds/White_noise.mp3");
 				instance.filePositionList.Insert ((int)SSSounds.WhiteNoise, mpWhite.CurrentPosition);
@@ -67,21 +67,21 @@ namespace BelleVo.Droid
 		/// Every player loops, so a sound keeps going until Pause is called.
 		/// </summary>
 		public static MediaPlayer InitMP(Context ctx, string nameFile){
-			var mp_delayFile = ctx.Assets.OpenFd (nameFile);
+			var assetDescriptor = ctx.Assets.OpenFd (nameFile);
 			var mp = new MediaPlayer ();
 			mp.Reset ();
-			mp.SetDataSource (mp_delayFile.FileDescriptor, mp_delayFile.StartOffset, mp_delayFile.Length);
-			mp_delayFile.Close ();
+			mp.SetDataSource (assetDescriptor.FileDescriptor, assetDescriptor.StartOffset, assetDescriptor.Length);
+			assetDescriptor.Close ();
 			mp.Looping = true;
 			mp.Prepare ();
 			return mp;
 		}
 
-		public void Play(SSSounds sound, float levelDbSPL){
+		public void Play(SSSounds sound, float volume){
 			var player = playersList [(int)sound];
 			// The value goes straight to MediaPlayer.SetVolume, which takes a linear gain where 0
-			// is silent and 1 is full scale, whatever the parameter name says.
-			player.SetVolume (levelDbSPL, levelDbSPL);
+			// is silent and 1 is full scale.
+			player.SetVolume (volume, volume);
 			// Resumes from the position saved by Pause, or from the starting position set up in
 			// GetInstance.
 			player.SeekTo (filePositionList[(int)sound]);
@@ -96,9 +96,9 @@ namespace BelleVo.Droid
 			player.Pause ();
 		}
 
-		public void SetVolume(SSSounds sound, float levelDbSPL){
+		public void SetVolume(SSSounds sound, float volume){
 			var player = playersList [(int)sound];
-			player.SetVolume (levelDbSPL, levelDbSPL);
+			player.SetVolume (volume, volume);
 		}
 
 		public bool isPlaying(SSSounds sound){
@@ -120,8 +120,8 @@ namespace BelleVo.Droid
 			// yet, is reported as not plugged.
 			try{
 				var filter = new IntentFilter ("android.intent.action.HEADSET_PLUG");
-				Intent battery = ctx.RegisterReceiver (null, filter);
-				bool plugged = battery.GetIntExtra ("state", 0) == 1;
+				Intent headsetState = ctx.RegisterReceiver (null, filter);
+				bool plugged = headsetState.GetIntExtra ("state", 0) == 1;
 				return plugged;
 			}catch(Exception){
 				return false;
