@@ -68,23 +68,23 @@ namespace BelleVo.Droid
                 if (e.Action == Android.Views.MotionEventActions.Down && !Handled)
                 {
                     Handled = true;
-                    Android.Views.Animations.Animation an2 = Android.Views.Animations.AnimationUtils.LoadAnimation(this.Context, Resource.Animation.scale_up);
-                    this.StartAnimation(an2);
+                    Android.Views.Animations.Animation animation = Android.Views.Animations.AnimationUtils.LoadAnimation(this.Context, Resource.Animation.scale_up);
+                    this.StartAnimation(animation);
                 }
                 else if (e.Action == Android.Views.MotionEventActions.Cancel || e.Action == Android.Views.MotionEventActions.Up)
                 {
-                    Android.Views.Animations.Animation an2 = Android.Views.Animations.AnimationUtils.LoadAnimation(this.Context, Resource.Animation.scale_down);
+                    Android.Views.Animations.Animation animation = Android.Views.Animations.AnimationUtils.LoadAnimation(this.Context, Resource.Animation.scale_down);
                     bool pressed = e.Action == Android.Views.MotionEventActions.Up;
 
                     // Raised from AnimationEnd, so OnPressed runs after the scale-down; a Cancel
                     // scales down without a press.
-                    an2.AnimationEnd += (sender, e2) =>
+                    animation.AnimationEnd += (sender, e2) =>
                     {
                         if (pressed && OnPressed != null) OnPressed(this, null);
                         Handled = false;
                     };
 
-                    this.StartAnimation(an2);
+                    this.StartAnimation(animation);
                 }
             }
             // Every touch is consumed and the base touch handling is never called, so OnPressed is

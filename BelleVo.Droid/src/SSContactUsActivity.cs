@@ -83,8 +83,8 @@ namespace BelleVo.Droid {
 				popup.Show();
 			};
 
-			SSButton b1 = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_call);
-			b1.OnPressed += (sender2, e2) => {
+			SSButton popupCallButton = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_call);
+			popupCallButton.OnPressed += (sender2, e2) => {
 				Console.WriteLine(SSConstants.TAG + "SSStoreDetailsActivity - Popup, pressed call button.");
 				Intent intent = new Intent(Intent.ActionCall);
 				// Spaces are stripped so the tel: URI holds only the dialable number; the
@@ -97,8 +97,8 @@ namespace BelleVo.Droid {
 				popup.Dismiss();
 			};
 
-			SSButton b2 = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_add_contact);
-			b2.OnPressed += (sender2, e2) => {
+			SSButton addContactButton = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_add_contact);
+			addContactButton.OnPressed += (sender2, e2) => {
 				Console.WriteLine(SSConstants.TAG + "SSStoreDetailsActivity - Popup, pressed add contact button.");
 				// The popup is dismissed before the contact write so the result dialog is the only
 				// one on screen.
@@ -124,8 +124,8 @@ namespace BelleVo.Droid {
 				dialog.Show();
 			};
 
-			SSButton b3 = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_copy);
-			b3.OnPressed += (sender2, e2) => {
+			SSButton copyButton = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_copy);
+			copyButton.OnPressed += (sender2, e2) => {
 				Console.WriteLine(SSConstants.TAG + "SSStoreDetailsActivity - Popup, pressed clipboard copy.");
 				Android.Content.ClipboardManager clipboard = (Android.Content.ClipboardManager)GetSystemService(Android.Content.Context.ClipboardService);
 				// The number is copied as shown, spaces included.
@@ -136,8 +136,8 @@ namespace BelleVo.Droid {
 				popup.Dismiss();
 			};
 
-			SSButton b4 = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_cancel);
-			b4.OnPressed += (sender2, e2) => {
+			SSButton cancelButton = popup.FindViewById<SSButton>(Resource.Id.ss_sas_layout_cancel);
+			cancelButton.OnPressed += (sender2, e2) => {
 				Console.WriteLine(SSConstants.TAG + "SSStoreDetailsActivity - Popup, pressed cancel button.");
 				popup.Dismiss();
 			};

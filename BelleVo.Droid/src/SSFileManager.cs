@@ -51,9 +51,9 @@ namespace BelleVo.Droid
 			var spe = sp.Edit ();
 
 			var date = Java.Util.Calendar.GetInstance (Java.Util.TimeZone.Default);
-			var days = sp.GetInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), 0);
-			days++;
-			spe.PutInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), days);
+			var mailsSent = sp.GetInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), 0);
+			mailsSent++;
+			spe.PutInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), mailsSent);
 
 			spe.Apply ();
 		}
@@ -64,10 +64,10 @@ namespace BelleVo.Droid
 			var date = Java.Util.Calendar.GetInstance (Java.Util.TimeZone.Default);
 
 			var canSend = false;
-			var days = sp.GetInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), 0);
+			var mailsSent = sp.GetInt (date.Get (Java.Util.CalendarField.Year) + "-" + date.Get (Java.Util.CalendarField.DayOfYear), 0);
 			// Sending is allowed while the count after one more mail stays at or under 10, so 9
 			// sent today still allows one more.
-			if (days + 1 <= LimitMailsForDay) {
+			if (mailsSent + 1 <= LimitMailsForDay) {
 				canSend = true;
 			}
 

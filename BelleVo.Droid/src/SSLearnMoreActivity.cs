@@ -181,15 +181,15 @@ namespace BelleVo.Droid {
 
 			// The span is built on the raw string while the link is searched in a copy with
 			// doubled line breaks; the URL text itself is the same in both.
-			SpannableString myString = new SpannableString (Context.GetString (stringIdContent));
+			SpannableString contentString = new SpannableString (Context.GetString (stringIdContent));
 			string multiLinestring = ctx.Resources.GetString (stringIdContent).Replace ("\n", "\n\n");
 			if (extractLinks (multiLinestring) != null && extractLinks (multiLinestring).Count > 0) {
-				makeLinkClickable (myString, extractLinks (multiLinestring) [0]);
+				makeLinkClickable (contentString, extractLinks (multiLinestring) [0]);
 				// Only the first link is made clickable; its URL is stored in the view's Tag,
 				// which the span reads when tapped.
 				contentText.Tag = extractLinks (multiLinestring) [0];
 			}
-			contentText.TextFormatted = myString;
+			contentText.TextFormatted = contentString;
 			contentView.RequestLayout ();
 
 		}

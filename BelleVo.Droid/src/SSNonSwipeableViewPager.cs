@@ -13,11 +13,11 @@ namespace BelleVo.Droid
 	/// </summary>
 	public class SSNonSwipeableViewPager : ViewPager
 	{
-		bool Enabled;
+		bool pagingEnabled;
 
 		/// <summary>
-		/// Used by Xamarin when wrapping an existing Java instance; Enabled keeps its default of
-		/// false.
+		/// Used by Xamarin when wrapping an existing Java instance; pagingEnabled keeps its default
+		/// of false.
 		/// </summary>
 		public SSNonSwipeableViewPager(IntPtr handle, Android.Runtime.JniHandleOwnership transfer): base(handle, transfer)
 		{
@@ -25,13 +25,13 @@ namespace BelleVo.Droid
 
 		public SSNonSwipeableViewPager (Context context, IAttributeSet attrs) : base (context,attrs)
 		{
-			this.Enabled = false;
+			this.pagingEnabled = false;
 		}
 
 
 		public override bool OnTouchEvent (MotionEvent e)
 		{
-			if (this.Enabled) {
+			if (this.pagingEnabled) {
 				return base.OnTouchEvent (e);
 			}
 
@@ -42,7 +42,7 @@ namespace BelleVo.Droid
 
 		public override bool OnInterceptTouchEvent (MotionEvent ev)
 		{
-			if (this.Enabled) {
+			if (this.pagingEnabled) {
 				return base.OnInterceptTouchEvent(ev);
 			}
 
@@ -51,7 +51,7 @@ namespace BelleVo.Droid
 
 		public void SetPagingEnabled(bool enabled)
 		{
-			this.Enabled = enabled;
+			this.pagingEnabled = enabled;
 		}
 	}
 }

@@ -62,12 +62,12 @@ namespace BelleVo.Droid {
 
 
                 // The camera centres on the first store in the list at zoom 11.
-                LatLng myLocation = new LatLng(this.vm.Stores[0].Latitude, this.vm.Stores[0].Longitude);
-				googleMap.MoveCamera (CameraUpdateFactory.NewLatLngZoom (myLocation, 11));
+                LatLng cameraTarget = new LatLng(this.vm.Stores[0].Latitude, this.vm.Stores[0].Longitude);
+				googleMap.MoveCamera (CameraUpdateFactory.NewLatLngZoom (cameraTarget, 11));
 			} else {
 				// No data, lets show the whole UK
-				LatLng myLocation = new LatLng(55.3630985, -3.4433238);
-				googleMap.MoveCamera (CameraUpdateFactory.NewLatLngZoom (myLocation, 5.0f));
+				LatLng cameraTarget = new LatLng(55.3630985, -3.4433238);
+				googleMap.MoveCamera (CameraUpdateFactory.NewLatLngZoom (cameraTarget, 5.0f));
 			}
 		}
 
@@ -81,20 +81,20 @@ namespace BelleVo.Droid {
             int count = Math.Min(10, vm.Stores.Count);
             foreach(SSStore store in vm.Stores.GetRange(0, count))
             {
-                MarkerOptions markerOpt1 = new MarkerOptions();
-                markerOpt1.SetPosition(new LatLng(store.Latitude, store.Longitude));
-                markerOpt1.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.ic_storemarker_big));
-                markerOpt1.SetTitle("" + store.StoreId);
-                googleMap.AddMarker(markerOpt1);
+                MarkerOptions markerOptions = new MarkerOptions();
+                markerOptions.SetPosition(new LatLng(store.Latitude, store.Longitude));
+                markerOptions.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.ic_storemarker_big));
+                markerOptions.SetTitle("" + store.StoreId);
+                googleMap.AddMarker(markerOptions);
             }
 
             foreach (SSStore store in vm.Stores.GetRange(0, count))
             {
-                MarkerOptions markerOpt1 = new MarkerOptions();
-                markerOpt1.SetPosition(new LatLng(store.Latitude, store.Longitude));
-                markerOpt1.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.ic_storemarker));
-                markerOpt1.SetTitle("" + store.StoreId);
-                googleMap.AddMarker(markerOpt1);
+                MarkerOptions markerOptions = new MarkerOptions();
+                markerOptions.SetPosition(new LatLng(store.Latitude, store.Longitude));
+                markerOptions.SetIcon(BitmapDescriptorFactory.FromResource(Resource.Drawable.ic_storemarker));
+                markerOptions.SetTitle("" + store.StoreId);
+                googleMap.AddMarker(markerOptions);
             }
 
         }
@@ -126,15 +126,15 @@ namespace BelleVo.Droid {
 			// Posting to the main looper runs GetMapAsync on the UI thread, whatever thread raises
 			// the event.
 			vm.Ready += delegate {
-				Handler mainLooper = new Handler (Looper.MainLooper);
-				mainLooper.Post (() => {
+				Handler handler = new Handler (Looper.MainLooper);
+				handler.Post (() => {
 					GetMapAsync(this);
 				});
 
 			};
 			vm.Changed += delegate {
-				Handler mainLooper = new Handler (Looper.MainLooper);
-				mainLooper.Post (() => {
+				Handler handler = new Handler (Looper.MainLooper);
+				handler.Post (() => {
 					GetMapAsync(this);
 				});
 

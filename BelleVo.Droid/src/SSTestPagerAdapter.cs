@@ -37,11 +37,11 @@ namespace BelleVo.Droid
         }
 
         /// <summary>
-        /// count is a position, and an index out of range throws.
+        /// A position out of range throws.
         /// </summary>
-        public Android.Support.V4.App.Fragment GetFragment(int count)
+        public Android.Support.V4.App.Fragment GetFragment(int position)
         {
-            return _fragmentList [count];
+            return _fragmentList [position];
         }
 
         public List<Android.Support.V4.App.Fragment> GetFragments()

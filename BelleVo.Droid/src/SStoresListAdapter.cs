@@ -36,7 +36,7 @@ namespace BelleVo.Droid
 		{
 			public TextView Name { get; set; }
 			public TextView Index { get; set; }
-			public SSStore s { get; set; }
+			public SSStore Store { get; set; }
 		}
 
 		public override long GetItemId(int position) {
@@ -68,7 +68,7 @@ namespace BelleVo.Droid
 			finalView = inflator.Inflate (Resource.Layout.storelist_row_layout, null);
 			holder.Name = finalView.FindViewById<TextView> (Resource.Id.name);
 			holder.Index = finalView.FindViewById<TextView> (Resource.Id.index);
-			holder.s = stores [position];
+			holder.Store = stores [position];
 			finalView.Tag = holder;
 
 			// set text
@@ -85,7 +85,7 @@ namespace BelleVo.Droid
 			SStoresListAdapter.ViewHolder holder = (SStoresListAdapter.ViewHolder)v.Tag;
 			Intent intent = new Intent (this.context, typeof(SSContactUsActivity));
 			// The store goes to the contact screen as a JSON string in the "store" extra.
-			var serializedStore = JsonConvert.SerializeObject (holder.s);
+			var serializedStore = JsonConvert.SerializeObject (holder.Store);
 			intent.PutExtra ("store", serializedStore);
 			this.context.StartActivity (intent);
 		}

@@ -89,11 +89,11 @@ namespace BelleVo
 		public void UpdateLocation(double lat, double lon, char unit = SSConstants.Miles)
 		{
 			if (stores != null) {
-				foreach (SSStore a in stores) {
+				foreach (SSStore store in stores) {
 
 					// Store coordinates must already be in degrees, which the Latitude and
 					// Longitude setters provide.
-					a.DistanceFromUser = SSUtilsCore.Distance (lat, lon, a.Latitude, a.Longitude, unit);
+					store.DistanceFromUser = SSUtilsCore.Distance (lat, lon, store.Latitude, store.Longitude, unit);
 
 				}
 
