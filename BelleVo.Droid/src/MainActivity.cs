@@ -18,7 +18,7 @@ namespace BelleVo.Droid
 	/// <summary>
 	/// Rotation does not recreate the menu, so the button handlers are attached only once.
 	/// </summary>
-	[Activity (ClearTaskOnLaunch = true,ConfigurationChanges = (ConfigChanges)(ConfigChanges.Orientation | ConfigChanges.ScreenSize)),]
+	[Activity (ClearTaskOnLaunch = true,ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
 	public class MainActivity : Activity {
 
 		protected override void OnCreate(Bundle bundle)

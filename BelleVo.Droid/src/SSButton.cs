@@ -50,7 +50,7 @@ namespace BelleVo.Droid
                     int fontSize = (int)this.Resources.GetDimension(Resource.Dimension.ssNoScaleFontSize);
                     if(fontSize > 0)
                     {
-                        this.SetTextSize(Android.Util.ComplexUnitType.Px, (float)fontSize);
+                        this.SetTextSize(Android.Util.ComplexUnitType.Px, fontSize);
                     }
                 }
                 catch(Exception e) 

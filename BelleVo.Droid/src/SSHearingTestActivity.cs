@@ -51,11 +51,11 @@ namespace BelleVo.Droid
                     switch(intent.GetIntExtra("state", -1))
                     {
                         case 0:
-                            global::System.Console.WriteLine(SSConstants.TAG, "Headset is unplugged");
+                            Console.WriteLine(SSConstants.TAG, "Headset is unplugged");
                             if(OnEarphonesUnplugged != null) OnEarphonesUnplugged(this, null);
                             break;
                         case 1:
-                            global::System.Console.WriteLine(SSConstants.TAG, "Headset is plugged");
+                            Console.WriteLine(SSConstants.TAG, "Headset is plugged");
                             if(OnEarphonesPlugged != null) OnEarphonesPlugged(this, null);
                             break;
                     }
@@ -86,14 +86,14 @@ namespace BelleVo.Droid
 
         protected override void OnCreate(Bundle bundle)
         {
-            global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Started.");
+            Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Started.");
 
             base.OnCreate(bundle);
 
             this.SetContentView(Resource.Layout.SSHearingTestActivity);
             navBar = FindViewById<SSHearingTestNavBar>(Resource.Id.ssnavbar);
 
-            global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Setting volume up.");
+            Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Setting volume up.");
             AudioManager amanager = (AudioManager)Application.Context.GetSystemService(Context.AudioService);           
             // The level actually applied is read back, so maxLevel holds the device's level and
             // not 1000.
@@ -110,7 +110,7 @@ namespace BelleVo.Droid
             pager = FindViewById<ViewPager>(Resource.Id.pager);
             adapter = new SSTestPagerAdapter (SupportFragmentManager, this);
 
-            global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Setting vms up.");
+            Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Setting vms up.");
             // After recreation, the levels and position come back from the bundle. Otherwise all
             // four steps start at 0.5, which is 50 on the slider.
             if (bundle != null) 
@@ -128,7 +128,7 @@ namespace BelleVo.Droid
                 vms.Insert (3, new SSHearingTestStepViewModel (3, 0.5f, SSSounds.WhiteNoise, GetString (Resource.String.ssHearingTestEnvironmentDescription)));
             }
 
-            global::System.Console.WriteLine(SSConstants.TAG + "Adapter N.Fragments: " + adapter.GetFragments().Count);
+            Console.WriteLine(SSConstants.TAG + "Adapter N.Fragments: " + adapter.GetFragments().Count);
             // Fragments are added in vms order, so pager position equals step index. Each fragment
             // gets a JSON copy of its view model, so levels reach vms only through
             // OnSliderChanged.
@@ -155,7 +155,7 @@ namespace BelleVo.Droid
                     Task.Delay(80).ContinueWith((task) =>
                     {
 
-                        global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Move to results. Speech(" + vms[0].SelectValue + ") Noise(" + vms[1].SelectValue + ").");
+                        Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Move to results. Speech(" + vms[0].SelectValue + ") Noise(" + vms[1].SelectValue + ").");
 
                         Intent goToResults = new Intent(this, typeof(SSHearingTestResultsActivity));
                         goToResults.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
@@ -173,7 +173,7 @@ namespace BelleVo.Droid
 
             navBar.OnAnimationStarted += (sender, e) =>
             {
-                global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Move navbar to page: " + navBar.CurrentStep + ".");
+                Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Move navbar to page: " + navBar.CurrentStep + ".");
                 // Step 0 is started from OnResume, so only steps 1 to 3 start their sound here.
                 if(navBar.CurrentStep > 0 && navBar.CurrentStep < 4)
                 {
@@ -187,10 +187,9 @@ namespace BelleVo.Droid
             headsetEventReceiver = new HeadsetEventReceiver();
             headsetEventReceiver.OnEarphonesPlugged += (sender, e) =>
             {
-                global::System.Console.WriteLine(SSConstants.TAG, "Headset is plugged");
+                Console.WriteLine(SSConstants.TAG, "Headset is plugged");
                 // Posting defers the dialog and playback work until OnReceive has returned.
-                var _handler = new Handler();
-                _handler.Post(() =>
+                new Handler().Post(() =>
                 {
                     DismissPopupNoEarPhones();
                     CheckVolume();
@@ -199,9 +198,8 @@ namespace BelleVo.Droid
             };
             headsetEventReceiver.OnEarphonesUnplugged += (sender, e) =>
             {
-                global::System.Console.WriteLine(SSConstants.TAG, "Headset is unplugged");
-                var _handler = new Handler();
-                _handler.Post(() =>
+                Console.WriteLine(SSConstants.TAG, "Headset is unplugged");
+                new Handler().Post(() =>
                 {
                     ShowPopupNoEarPhones();
                     PauseAllPlay();
@@ -217,8 +215,7 @@ namespace BelleVo.Droid
         {
             AudioManager amanager = (AudioManager)Application.Context.GetSystemService(Context.AudioService);           
             float currentVolume = amanager.GetStreamVolume (Stream.Music);
-            var _handler = new Handler();
-            _handler.Post(() =>
+            new Handler().Post(() =>
                 {
                     if(maxLevel != currentVolume && SSSoundManager.checkOnEarphones(this))
                     {
@@ -281,16 +278,15 @@ namespace BelleVo.Droid
 
         public void OnPressButtonPressed(object sender, EventArgs eArgs)
         {
-            global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Next button pressed, currentImte:" + navBar.CurrentStep + ".");
+            Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Next button pressed, currentImte:" + navBar.CurrentStep + ".");
 
-            var _handler = new Handler();
-            _handler.Post(() =>
+            new Handler().Post(() =>
                 {
                     // On step 3 the pager stays put, and navBar.Next then moves to step 4, which
                     // opens the results.
                     if(navBar.CurrentStep != 3)
                     {
-                        global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Scrolling to" + (pager.CurrentItem+1));
+                        Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Scrolling to" + (pager.CurrentItem+1));
                         pager.CurrentItem ++;
                     }
 
@@ -352,7 +348,7 @@ namespace BelleVo.Droid
 
         void Play(int index)
         {
-            global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Play step:" + index);
+            Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Play step:" + index);
             vms[index].IsPlaying = true;
             // The volume is set before playing, so the sound starts at the stored level.
             SSSoundManager.GetInstance(this).SetVolume(vms[index].Sound, vms[index].SelectValue);
@@ -374,8 +370,7 @@ namespace BelleVo.Droid
             // after OnResume returns.
             new Thread(new ThreadStart(delegate
                 {
-                    var _handler = new Handler(Looper.MainLooper);
-                    _handler.Post(() =>
+                    new Handler(Looper.MainLooper).Post(() =>
                         {
                             CheckVolume();
                             navBar.JumpTo (CurrentState);
@@ -430,7 +425,7 @@ namespace BelleVo.Droid
         {
             base.OnRestart();
 
-            global::System.Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Back from background, resume all files.");
+            Console.WriteLine(SSConstants.TAG + "SSHearingTestActivity - Back from background, resume all files.");
             // OnResume follows OnRestart and pauses again if headphones are missing.
             ResumeAllPlay();
         }

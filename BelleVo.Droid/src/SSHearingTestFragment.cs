@@ -53,7 +53,7 @@ namespace BelleVo.Droid
                 // Activity is null once the fragment is detached, and events are then dropped.
                 if(Activity != null)
                 {
-                    ((SSHearingTestActivity)(Activity)).OnSliderChanged(this, new ProgressChangedEvents(e.Progress, vm.Index));
+                    ((SSHearingTestActivity)Activity).OnSliderChanged(this, new ProgressChangedEvents(e.Progress, vm.Index));
                 }
             };
             SSButton next = view.FindViewById<SSButton> (Resource.Id.sshearingtest_btn_next);

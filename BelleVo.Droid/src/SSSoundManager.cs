@@ -39,8 +39,8 @@ namespace BelleVo.Droid
 				var random = new Random();
 				// Speech starts at a random point in the file, for example 0.37 of a 60000 ms
 				// track gives 22200 ms, so repeated tests do not hear the same words first.
-				double shift = (float)(random.Next(0,100)) / 100d;
-				instance.filePositionList.Insert((int)SSSounds.Speech, (int)(mpSpeech.Duration * (double)shift));
+				double shift = random.Next(0,100) / 100d;
+				instance.filePositionList.Insert((int)SSSounds.Speech, (int)(mpSpeech.Duration * shift));
 				instance.playersList.Insert((int)SSSounds.Speech, mpSpeech);
 
 				var mpRestaurant = InitMP (ctx, "Sounds/Restaurant_noise.mp3");

@@ -40,7 +40,7 @@ namespace BelleVo.Droid {
 					// Each marker's title is its store id as a string, so the tapped store is found by
 					// matching that text. The store goes to the contact screen as JSON under the
 					// "store" extra.
-					SSStore store = vm.Stores.Find(o => (o.StoreId.ToString() + string.Empty) == e.Marker.Title);
+					SSStore store = vm.Stores.Find(o => o.StoreId.ToString() == e.Marker.Title);
 					string serializedStore = JsonConvert.SerializeObject(store);
 					intent.PutExtra("store", serializedStore);
 					Activity.StartActivity(intent);
@@ -112,8 +112,7 @@ namespace BelleVo.Droid {
 			// InvalidCastException.
 			AttachListenersToVm();
 
-			var spec = (SSStoresListActivity) act;
-			spec.OnFragmentAttacched();
+			((SSStoresListActivity) act).OnFragmentAttacched();
 		}
 
 		//Attaches the events of the view model to the implemented events, once, as a retained
@@ -175,7 +174,7 @@ namespace BelleVo.Droid {
         //Create the custom pop-up
         public Android.Views.View GetInfoWindow(Marker marker)
         {
-            SSStore store = allMarkers.Find(o => (o.StoreId.ToString() + string.Empty) == marker.Title);
+            SSStore store = allMarkers.Find(o => o.StoreId.ToString() == marker.Title);
             var popup = inflater.Inflate(Resource.Layout.BookTestMarkerPopup, null);
             // The store id is kept on the view as its tag.
             popup.Tag = marker.Title;

@@ -14,8 +14,8 @@ using Android.Text;
 using Android.Text.Method;
 
 namespace BelleVo.Droid {
-	[Activity(ConfigurationChanges=(ConfigChanges)(ConfigChanges.Orientation | 
-		ConfigChanges.ScreenSize),Label="SSTermsAndConditionsActivity")]
+	[Activity(ConfigurationChanges=ConfigChanges.Orientation | 
+		ConfigChanges.ScreenSize,Label="SSTermsAndConditionsActivity")]
 	public class SSTermsAndConditionsActivity : Activity {
 
 		protected override void OnCreate(Bundle bundle)

@@ -29,8 +29,7 @@ namespace BelleVo.Droid {
 		public SSTestInstructionsFragmentFinal() : base() {}
 
 		public static SSTestInstructionsFragmentFinal NewInstance() {
-			SSTestInstructionsFragmentFinal frag = new SSTestInstructionsFragmentFinal();			
-			return frag;
+			return new SSTestInstructionsFragmentFinal();
 		}
 
 		public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState) {

@@ -47,7 +47,7 @@ namespace BelleVo.Droid
                     int fontSize = (int)this.Resources.GetDimension(Resource.Dimension.ssNoScaleFontSize);
                     if(fontSize > 0)
                     {
-                        SetTextSize(Android.Util.ComplexUnitType.Px, (float)fontSize);
+                        SetTextSize(Android.Util.ComplexUnitType.Px, fontSize);
                     }
                 }
                 catch(System.Exception e) 

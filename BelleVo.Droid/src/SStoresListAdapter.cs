@@ -76,7 +76,7 @@ namespace BelleVo.Droid
 			holder.Name.Text = s;
 			
 			// The index is 1-based, matching the order of the distance-sorted list.
-			holder.Index.Text = "" + (position + 1) + "";
+			holder.Index.Text = "" + (position + 1);
 			finalView.SetOnClickListener (this);
 			return finalView;
 		}

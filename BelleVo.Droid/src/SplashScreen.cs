@@ -15,8 +15,8 @@ namespace BelleVo.Droid {
 	/// Orientation and screen-size changes do not recreate this activity, so the delayed start
 	/// below is posted once per launch.
 	/// </summary>
-	[Activity (MainLauncher = true,ConfigurationChanges = (ConfigChanges)(ConfigChanges.Orientation | 
-		ConfigChanges.ScreenSize),ClearTaskOnLaunch = true)]
+	[Activity (MainLauncher = true,ConfigurationChanges = ConfigChanges.Orientation | 
+		ConfigChanges.ScreenSize,ClearTaskOnLaunch = true)]
 	public class SplashScreen : Activity {
 
 
@@ -37,10 +37,9 @@ namespace BelleVo.Droid {
 			GAService.GetGASInstance().Track_App_Page(Android.App.Application.Context, "Main");
 
 			//Set a timmer for the splash screen transition
-			Handler mHandler = new Handler();
 			// After 1.5 s the main menu opens. The splash then finishes so Back does not return to
 			// it.
-			mHandler.PostDelayed(() => {
+			new Handler().PostDelayed(() => {
 				this.StartActivity(typeof(MainActivity));
 				this.Finish();
 			}, 1500);
