@@ -119,7 +119,7 @@ namespace BelleVo.Droid
 			// the last intent; a state of 1 means plugged. Any failure, including no broadcast
 			// yet, is reported as not plugged.
 			try{
-				var filter = new IntentFilter ("android.intent.action.HEADSET_PLUG");
+				var filter = new IntentFilter (Intent.ActionHeadsetPlug);
 				Intent headsetState = ctx.RegisterReceiver (null, filter);
 				bool plugged = headsetState.GetIntExtra ("state", 0) == 1;
 				return plugged;

@@ -250,9 +250,9 @@ namespace BelleVo.Droid
 				}
 				if (result != null && result.Count > 0) {
 					Address returnedAddress = result[0];
-					// Dutch uses 'K' (km) and all other languages 'M' (miles), matching the unit
-					// label in SStoresListAdapter.
-					vm.UpdateLocation (returnedAddress.Latitude, returnedAddress.Longitude, SSUtils.CurrentLanguage == Language.Dutch ? 'K' : 'M');
+					// Dutch uses kilometres and all other languages miles, matching the unit label
+					// in SStoresListAdapter.
+					vm.UpdateLocation (returnedAddress.Latitude, returnedAddress.Longitude, SSUtils.CurrentLanguage == Language.Dutch ? SSConstants.Kilometres : SSConstants.Miles);
 					listFragment.NewSearchDone();
 					mapFragment.NewSearchDone();
 				} else {
@@ -308,7 +308,7 @@ namespace BelleVo.Droid
 				// Shows a cached fix at once, before a fresh one arrives. Without it the list
 				// keeps the locating message until the first update.
 				if (locMgr.GetLastKnownLocation (locationProvider) != null) {
-					vm.UpdateLocation (locMgr.GetLastKnownLocation (locationProvider).Latitude, locMgr.GetLastKnownLocation (locationProvider).Longitude, SSUtils.CurrentLanguage == Language.Dutch ? 'K' : 'M');
+					vm.UpdateLocation (locMgr.GetLastKnownLocation (locationProvider).Latitude, locMgr.GetLastKnownLocation (locationProvider).Longitude, SSUtils.CurrentLanguage == Language.Dutch ? SSConstants.Kilometres : SSConstants.Miles);
 					listFragment.GPSFoundLocation ();
 					mapFragment.GPSFoundLocation ();
 				}
@@ -351,7 +351,7 @@ namespace BelleVo.Droid
 			// registered, so a later fix can still sort the list.
 			if (vm.Stores != null && vm.Stores.Count > 0) {
 				locMgr.RemoveUpdates (this);
-				vm.UpdateLocation (location.Latitude, location.Longitude, SSUtils.CurrentLanguage == Language.Dutch ? 'K' : 'M');
+				vm.UpdateLocation (location.Latitude, location.Longitude, SSUtils.CurrentLanguage == Language.Dutch ? SSConstants.Kilometres : SSConstants.Miles);
 				Console.WriteLine("Latitude: " + location.Latitude);
 				Console.WriteLine("Longitude: " + location.Longitude);
 			}

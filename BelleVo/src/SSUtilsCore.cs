@@ -41,7 +41,7 @@ namespace BelleVo
 			// Degrees of arc times 60 gives nautical miles; times 1.1515 gives statute miles, so 1
 			// degree is about 69.09 miles.
 			dist = dist * 60 * 1.1515;
-			if (unit == 'K') {
+			if (unit == SSConstants.Kilometres) {
 				// 1 mile is 1.609344 km, so 69.09 miles is about 111.19 km.
 				dist = dist * 1.609344;
 			} else if (unit == 'N') {
